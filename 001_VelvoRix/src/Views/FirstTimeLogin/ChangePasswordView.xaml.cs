@@ -1,0 +1,16 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+using VelvoRix.Views.CustomControls;
+using VelvoRix.ViewModels.FirstTimeLoginWeb;
+
+namespace VelvoRix.Views.FirstTimeLogin
+{
+    public partial class ChangePasswordView : ContentPage
+    {
+        public ChangePasswordView()
+        {
+            // Loads the page's XAML layout; named elements stay null until this runs.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace VelvoRix.Views.ResetPassword
+{
+    public partial class RPAuthView : ContentPage
+    {
+        /// <summary>
+        /// InitializeComponent loads the paired XAML; no other setup happens in code.
+        /// </summary>
+        public RPAuthView()
+        {
+            InitializeComponent();
+        }
+    }
+}

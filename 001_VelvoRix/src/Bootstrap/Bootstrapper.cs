@@ -45,6 +45,10 @@ namespace VelvoRix.Bootstrap
             var notificationService = container.Resolve<INotificationsService>();
             var navigationService = container.Resolve<INavigationService>();
 
+            // Services that code outside the container reads through App; the first page needs them.
+            App.AuthentificationService = container.Resolve<IAuthentificationService>();
+            App.LocalizationService = container.Resolve<ILocalizationService>();
+
             var navPage = new NavigationPage(viewFactory.Resolve<LoginViewModel>());
             // After a pop, the page now on top re-translates its main menu. A null BindingContext
             // is skipped, but one that is not a ViewModelBase throws an InvalidCastException.

@@ -66,6 +66,7 @@ namespace VelvoRix.DTO
     {
         public string From { get; set; }
         public string Subject { get; set; }
+        public string Message { get; set; }
         /// <summary>
         /// Kept as the server's string. Sorting or comparing it as text only matches time order if
         /// the server uses a sortable format.

@@ -200,21 +200,21 @@ namespace VelvoRix.Helpers
             set { AppSettings.AddOrUpdateValue(nameof(FutureBenefitsMatrixServiceUri), value); }
         }
 
-        private static readonly string PayslipSummaryServiceUriDefault = "test service";
+        private static readonly string PayslipSummaryServiceUriDefault = "/Employee/PayslipSummary";
         public static string PayslipSummaryServiceUri
         {
             get { return AppSettings.GetValueOrDefault(nameof(PayslipSummaryServiceUri), PayslipSummaryServiceUriDefault); }
             set { AppSettings.AddOrUpdateValue(nameof(PayslipSummaryServiceUri), value); }
         }
 
-        private static readonly string SpendingAccountOverviewServiceUriDefault = "test service";
+        private static readonly string SpendingAccountOverviewServiceUriDefault = "/Employee/SpendingAccountOverview";
         public static string SpendingAccountOverviewServiceUri
         {
             get { return AppSettings.GetValueOrDefault(nameof(SpendingAccountOverviewServiceUri), SpendingAccountOverviewServiceUriDefault); }
             set { AppSettings.AddOrUpdateValue(nameof(SpendingAccountOverviewServiceUri), value); }
         }
 
-        private static readonly string TenantsServiceUriDefault = "test service";
+        private static readonly string TenantsServiceUriDefault = "/Employee/Tenants";
         public static string TenantsServiceUri
         {
             get { return AppSettings.GetValueOrDefault(nameof(TenantsServiceUri), TenantsServiceUriDefault); }

@@ -1,5 +1,6 @@
 using System.Net.Http;
 using System.Threading.Tasks;
+using VelvoRix.DTO;
 using VelvoRix.DTO.Correspondence;
 using VelvoRix.Helpers;
 using Newtonsoft.Json;

@@ -321,7 +321,7 @@ namespace VelvoRix.ViewModels
                 {
                     IsBusy = false;
                     await App.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert("", LocalizationService.Translate(LocalizationKeys.VelvoRix_Document_SubmitSuccess), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
-                    await Navigator.PushAsync<CorrespondenceDocumentsViewModel>(null);                          
+                    await Navigator.PushAsync<CorrespondenceDocumentsViewModel>();                          
                 }
                 else
                 {

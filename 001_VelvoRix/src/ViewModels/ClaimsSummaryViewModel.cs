@@ -152,7 +152,7 @@ namespace VelvoRix.ViewModels
                             {
                                 if (App.ClientUiConfig != null)
                                 {
-                                    ClientUiConfiguration config = App.ClientUiConfig;
+                                    ClientUIConfigDTO config = App.ClientUiConfig;
                                     if (config.AllowEditRequestForInfoClaims)
                                         IsClaimEditable = ClaimsSummaries.Where(x => x.RecordID == recordId).FirstOrDefault().IsClaimEditableData.ToLower().Equals(Constants.ClaimStatus.RequestforInfo.ToLower());
                                 }
@@ -171,7 +171,7 @@ namespace VelvoRix.ViewModels
                             {
                                 if (App.ClientUiConfig != null)
                                 {
-                                    ClientUiConfiguration config = App.ClientUiConfig;
+                                    ClientUIConfigDTO config = App.ClientUiConfig;
                                     if (config.AllowEditRequestForInfoClaims)
                                         IsClaimEditable = ClaimsSummaries.Where(x => x.RecordID == recordId).FirstOrDefault().IsClaimEditableData.ToLower().Equals(Constants.ClaimStatus.RequestforInfo.ToLower());
                                 }
@@ -191,7 +191,7 @@ namespace VelvoRix.ViewModels
                         {
                             if (App.ClientUiConfig != null)
                             {
-                                ClientUiConfiguration config = App.ClientUiConfig;
+                                ClientUIConfigDTO config = App.ClientUiConfig;
                                 if (config.AllowEditRequestForInfoClaims)
                                     IsClaimEditable = ClaimsSummaries.Where(x => x.RecordID == recordId).FirstOrDefault().IsClaimEditableData.ToLower().Equals(Constants.ClaimStatus.RequestforInfo.ToLower());
                             }
@@ -253,12 +253,12 @@ namespace VelvoRix.ViewModels
                 OnPropertyChanged(nameof(IsPopupOpen));
                 // The submit page receives the claim to edit through MessagingCenter with an empty
                 // message name. Sending null instead starts a blank submission.
-                Navigator.PushAsync<SubmitClaimViewModel>(null);
+                Navigator.PushAsync<SubmitClaimViewModel>();
                 MessagingCenter.Send<Application, ClaimData>(Application.Current, string.Empty, SelectedClaim);
             });
             NavigateToSubmitClaimCommand = new Command(() =>
             {
-                Navigator.PushAsync<SubmitClaimViewModel>(null);
+                Navigator.PushAsync<SubmitClaimViewModel>();
                 MessagingCenter.Send<Application, ClaimData>(Application.Current, string.Empty, null);
             });
             // The service must be assigned before LoadDataCommand runs, because LoadData calls it.
@@ -309,17 +309,17 @@ namespace VelvoRix.ViewModels
             switch (claimStatus)
             {
                 case "Pending":
-                    return ImageSource.FromResource("VelvoRix.Resources.claiminprogress.png", null);
+                    return ImageSource.FromResource("VelvoRix.Resources.claiminprogress.png");
                 case "Approved":
-                    return ImageSource.FromResource("VelvoRix.Resources.claimapproved.png", null);
+                    return ImageSource.FromResource("VelvoRix.Resources.claimapproved.png");
                 case "Rejected":
-                    return ImageSource.FromResource("VelvoRix.Resources.claimrejected.png", null);
+                    return ImageSource.FromResource("VelvoRix.Resources.claimrejected.png");
                 case "NotApproved":
-                    return ImageSource.FromResource("VelvoRix.Resources.claimnotapproved.png", null);
+                    return ImageSource.FromResource("VelvoRix.Resources.claimnotapproved.png");
                 case "Request for Info":
-                    return ImageSource.FromResource("VelvoRix.Resources.claimnotapproved.png", null);
+                    return ImageSource.FromResource("VelvoRix.Resources.claimnotapproved.png");
                 case "Closed":
-                    return ImageSource.FromResource("VelvoRix.Resources.claimclosed.png", null);
+                    return ImageSource.FromResource("VelvoRix.Resources.claimclosed.png");
             }
             return null;
         }

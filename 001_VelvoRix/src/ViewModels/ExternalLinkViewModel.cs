@@ -26,9 +26,7 @@ namespace VelvoRix.ViewModels
                 App.ClientUiConfig.Employee_RecordID,
                 App.ClientUiConfig.SingleSignOnURL,
                 App.ClientUiConfig.Language,
-                "MobileDeepLinkWithPath",
-                "MobileRedirect",
-                App.DisplayPagePath);
+                new string[] { "MobileDeepLinkWithPath", "MobileRedirect", App.DisplayPagePath });
         }
     }
 }

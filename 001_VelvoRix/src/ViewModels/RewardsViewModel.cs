@@ -14,6 +14,7 @@ using VelvoRix.Theming;
 using VelvoRix.ViewModels.BaseViewModels;
 using Telerik.XamarinForms.Chart;
 using Xamarin.Forms;
+using StringHelper = VelvoRix.Helpers.StringHelper;
 
 
 namespace VelvoRix.ViewModels

@@ -876,7 +876,7 @@ namespace VelvoRix.ViewModels
                     ShowClinics = claimInfoDto.ExistingClaimItem != null ? claimInfoDto.ExistingClaimItem.ClaimType_RecordID == 2 : false // ONLY SHOW CLINIC IF THE CLAIM TYPE IS MEDICAL
                 };
 
-                OnPropertyChanged(nameof(ShowBreakdownSectionHeader));
+                OnPropertyChanged(nameof(SubmitClaimConfig.ShowBreakdownSectionHeader));
 
                 IsBreakDownFromGI = SubmitClaimConfig.ShowBreakdownSection;
                 

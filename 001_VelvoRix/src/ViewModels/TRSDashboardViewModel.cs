@@ -1,20 +1,15 @@
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Telerik.XamarinForms.Common;
-using VelvoRix.Controls;
 using VelvoRix.Helpers;
 using VelvoRix.Interfaces.ServiceInterfaces;
 using VelvoRix.Navigation;
-using VelvoRix.ViewModels.Authentication;
-using VelvoRix.ViewModels.Base;
 using VelvoRix.ViewModels.BaseViewModels;
 using VelvoRix.ViewModels.TRS;
 using Xamarin.Forms;
 using VelvoRix.DTO.TRSData;
 using System.Net;
 using System.Linq;
-using VelvoRix.Models.ServerModels.TRSData;
 
 namespace VelvoRix.ViewModels
 {

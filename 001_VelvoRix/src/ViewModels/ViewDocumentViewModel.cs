@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Telerik.XamarinForms.DataGrid;
-using VelvoRix.API;
-using VelvoRix.Controls;
 using VelvoRix.DTO;
 using VelvoRix.DTO.Correspondence;
 using VelvoRix.Helpers;
@@ -11,7 +8,6 @@ using VelvoRix.Interfaces.ServiceInterfaces;
 using VelvoRix.Navigation;
 using VelvoRix.Services;
 using VelvoRix.ViewModels.BaseViewModels;
-using VelvoRix.ViewModels.Correspondence;
 using Xamarin.Forms;
 
 namespace VelvoRix.ViewModels

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using VelvoRix.DTO;
-using VelvoRix.Repository;
 
 namespace VelvoRix.Interfaces.ServiceInterfaces
 {

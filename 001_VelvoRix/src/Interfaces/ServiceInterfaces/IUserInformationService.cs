@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using VelvoRix.DTO;
-using VelvoRix.Repository;
 
 namespace VelvoRix.Interfaces.ServiceInterfaces
 {

@@ -60,7 +60,7 @@ namespace VelvoRix.ViewModels.FirstTimeLogin
                     new Span() { Text = "\n" }
                 }
             };
-            PasswordSuccessImage = ImageSource.FromResource("VelvoRix.Resources.passwordsuccess.png", null);
+            PasswordSuccessImage = ImageSource.FromResource("VelvoRix.Resources.passwordsuccess.png");
             // Both flags are checked so a tap after the timer fired, or a second tap, does not
             // navigate again.
             StartCommand = new Command(async () =>

@@ -9,8 +9,6 @@ using VelvoRix.Interfaces;
 using VelvoRix.Interfaces.ServiceInterfaces;
 using VelvoRix.Navigation;
 using VelvoRix.ViewModels.BaseViewModels;
-using VelvoRix.ViewModels.Dashboard;
-using VelvoRix.ViewModels.ModuleHost;
 using Xamarin.Forms;
 
 namespace VelvoRix.ViewModels.FirstTimeLogin

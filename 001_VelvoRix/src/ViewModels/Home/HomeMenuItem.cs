@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using VelvoRix.DTO;
 using VelvoRix.Navigation;
 using VelvoRix.Theming;
 using VelvoRix.ViewModels.BaseViewModels;
@@ -23,6 +24,11 @@ namespace VelvoRix.ViewModels.Home
         /// Command is the only property without notification; set it before the item is bound.
         /// </summary>
         public ICommand Command { get; set; }
+
+        /// <summary>
+        /// The server entry the item was built from; null for Logout. Set before the item is bound.
+        /// </summary>
+        public MenuItemDTO MenuItemDto { get; set; }
 
         private ImageSource _iconSource;
         public ImageSource IconSource { get { return _iconSource; } set { _iconSource = value; OnPropertyChanged(nameof(IconSource)); } }

@@ -1,7 +1,6 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using VelvoRix.Views.CustomControls;
-using VelvoRix.ViewModels.FirstTimeLoginWeb;
 
 namespace VelvoRix.Views.FirstTimeLogin
 {

@@ -1,4 +1,3 @@
-using VelvoRix.ViewModels.FirstTimeLoginWeb;
 using Xamarin.Forms.Xaml;
 
 namespace VelvoRix.Views.FirstTimeLogin

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using VelvoRix.DataAccess.API;
 using VelvoRix.ViewModels.FirstTimeLogin;
 using VelvoRix.ViewModels.ResetPassword;
 using Xamarin.Forms;

@@ -60,18 +60,32 @@ namespace VelvoRix.Navigation
         }
 
         /// <summary>
-        /// A single-instance view that is already the root (the login page) is returned to rather
-        /// than pushed, since a page cannot be on the stack twice.
+        /// A single-instance view that is already on the stack (the login page) is returned to
+        /// rather than pushed, since a page cannot be on the stack twice. Home becomes the root
+        /// once it is shown (Settings pops back to it as the root).
         /// </summary>
         private async Task Push(Page view)
         {
-            if (_navigation.NavigationStack.FirstOrDefault() == view)
+            var stack = _navigation.NavigationStack.ToList();
+            var index = stack.IndexOf(view);
+            if (index >= 0)
             {
-                await _navigation.PopToRootAsync();
+                for (var i = index + 1; i < stack.Count - 1; i++)
+                {
+                    _navigation.RemovePage(stack[i]);
+                }
+                if (index < stack.Count - 1)
+                {
+                    await _navigation.PopAsync();
+                }
             }
             else
             {
                 await _navigation.PushAsync(view);
+                if (view.BindingContext is ViewModels.HomeViewModel)
+                {
+                    ClearStack();
+                }
             }
         }
 

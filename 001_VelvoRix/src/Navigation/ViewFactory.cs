@@ -12,9 +12,9 @@ namespace VelvoRix.Navigation
     public class ViewFactory : IViewFactory
     {
         private readonly IDictionary<Type, Type> _map = new Dictionary<Type, Type>();
-        private readonly IComponentContext _componentContext;
+        private readonly ILifetimeScope _componentContext;
 
-        public ViewFactory(IComponentContext componentContext)
+        public ViewFactory(ILifetimeScope componentContext)
         {
             _componentContext = componentContext;
         }

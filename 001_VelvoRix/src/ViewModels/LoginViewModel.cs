@@ -64,9 +64,7 @@ namespace VelvoRix.ViewModels
             _userInformationService = userInformationService;
             _logoutUserService = logoutUserService;
             ResetPasswordService = resetPasswordService;
-            // RestService refreshes the token through App.AuthentificationService.
-            App.AuthentificationService = authentificationService;
-            App.LocalizationService = LocalizationService = localizationService;
+            LocalizationService = localizationService;
 
             _restServices = new List<IRestService>
             {
@@ -222,7 +220,11 @@ namespace VelvoRix.ViewModels
 
         public void NavigateToLogin()
         {
-            Device.BeginInvokeOnMainThread(async () => await Navigator.PopToRootAsync());
+            Device.BeginInvokeOnMainThread(async () =>
+            {
+                await Navigator.PushAsync<LoginViewModel>();
+                Navigator.ClearStack();
+            });
         }
 
         /// <summary>

@@ -58,11 +58,6 @@ namespace VelvoRix.ViewModels
                     if ((await PrivacyPolicyService.SetPrivacyPolicyFlag(new PrivacyPolicyDTO { IsAccepted = true })).DidSave)
                     {
                         PrivacyPolicyViewed = true;
-                        var viewFactory = AutofacConfig.GetConfiguredContainer().Resolve<IViewFactory>();
-                        viewFactory.Resolve<LoginViewModel>();
-                        // A LoginViewModel is resolved through the view factory, and the biometric
-                        // setup is awaited before routing on.
-                        await (viewFactory.Resolve<LoginViewModel>().BindingContext as LoginViewModel).BiometricPromptSetup(viewFactory);
                         await NavigateToHome();
                     }
                     // On an exception IsBusy is never reset, so later taps on Accept, Ok or
@@ -84,10 +79,6 @@ namespace VelvoRix.ViewModels
                     if ((await PrivacyPolicyService.SetPrivacyPolicyViewedFlag(true)).DidSave)
                     {
                         PrivacyPolicyViewed = true;
-                        var viewFactory = AutofacConfig.GetConfiguredContainer().Resolve<IViewFactory>();
-                        //Create a new instance of LoginView
-                        viewFactory.Resolve<LoginViewModel>();
-                        await (viewFactory.Resolve<LoginViewModel>().BindingContext as LoginViewModel).BiometricPromptSetup(viewFactory);
                         await NavigateToHome();
                     }
                     IsBusy = false;
@@ -218,7 +209,8 @@ namespace VelvoRix.ViewModels
             }
             else 
             {
-                await Navigator.PushAsync<HomeViewModel>();
+                // The last step: the fingerprint prompt or home.
+                await (loginView.BindingContext as LoginViewModel).BiometricPromptSetup(viewFactory);
                 Navigator.RemoveFormStack<PrivacyPolicyViewModel>();
             }
         }

@@ -3,6 +3,8 @@ using Firebase.Analytics;
 using VelvoRix.Interfaces.ServiceInterfaces;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(VelvoRix.Android.AnalyticsService))]
+
 namespace VelvoRix.Android
 {
     public class AnalyticsService : IAnalyticsService

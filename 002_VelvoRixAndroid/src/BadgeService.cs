@@ -2,6 +2,8 @@ using ME.Leolin.Shortcutbadger;
 using VelvoRix.Interfaces.ServiceInterfaces;
 using Xamarin.Forms;
 
+[assembly: Xamarin.Forms.Dependency(typeof(VelvoRix.Android.BadgeService))]
+
 namespace VelvoRix.Android
 {
     public class BadgeService: IBadgeService

@@ -10,6 +10,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Context = Android.Content.Context;
 
+[assembly: ExportRenderer(typeof(BindablePicker), typeof(VelvoRix.Android.BindablePickerRenderer))]
+
 namespace VelvoRix.Android
 {
     public class BindablePickerRenderer : ViewRenderer<BindablePicker, Spinner>

@@ -5,6 +5,8 @@ using VelvoRix.Views.CustomControls;
 using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 
+[assembly: ExportRenderer(typeof(ContentViewRoundedCorners), typeof(VelvoRix.Android.ContentViewRoundedCornersRenderer))]
+
 namespace VelvoRix.Android
 {
     class ContentViewRoundedCornersRenderer : VisualElementRenderer<ContentView>

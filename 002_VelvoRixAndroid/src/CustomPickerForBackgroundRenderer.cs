@@ -10,6 +10,8 @@ using Xamarin.Forms.Platform.Android.AppCompat;
 using VelvoRix.Views.CustomControls;
 using Color = Android.Graphics.Color;
 
+[assembly: ExportRenderer(typeof(CustomPickerForBackground), typeof(VelvoRix.Android.CustomPickerForBackgroundRenderer))]
+
 namespace VelvoRix.Android
 {
     public class CustomPickerForBackgroundRenderer : Xamarin.Forms.Platform.Android.AppCompat.PickerRenderer

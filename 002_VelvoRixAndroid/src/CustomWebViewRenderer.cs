@@ -1,6 +1,8 @@
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(VelvoRix.Views.CustomControls.CustomWebView), typeof(VelvoRix.Android.CustomWebViewRenderer))]
+
 namespace VelvoRix.Android
 {
 	public class CustomWebViewRenderer : WebViewRenderer

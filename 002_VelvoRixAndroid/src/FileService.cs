@@ -8,6 +8,8 @@ using VelvoRix.Interfaces.ServiceInterfaces;
 using Xamarin.Forms;
 using File = Java.IO.File;
 
+[assembly: Xamarin.Forms.Dependency(typeof(VelvoRix.Android.FileService))]
+
 namespace VelvoRix.Android
 {
     public class FileService : IFileService

@@ -76,6 +76,9 @@ namespace VelvoRix.Android
             var firebase = FirebaseAnalytics.GetInstance(Xamarin.Forms.Forms.Context);
             firebase.SetAnalyticsCollectionEnabled(true);
 
+            App.CryptoServiceManager = new Services.CryptoServiceManager(new CryptoService());
+            App.CryptoServiceManager.InitCrypto(Helpers.Settings.RSAKeyString);
+            App.ProvisioningServiceManager = new Services.ProvisioningServiceManager(new ProvisioningService());
             LoadApplication(new App());
 
             // A restored flag from saved state overrides whatever the intent set above; a fresh
@@ -120,6 +123,14 @@ namespace VelvoRix.Android
         {
             // Clears the launcher badge count each time the activity is created.
             ShortcutBadger.RemoveCount(this);
+
+            startServiceIntent = new Intent(this, typeof(ForegroundService));
+            startServiceIntent.SetAction(Helpers.Constants.ACTION_START_SERVICE);
+            stopServiceIntent = new Intent(this, typeof(ForegroundService));
+            stopServiceIntent.SetAction(Helpers.Constants.ACTION_STOP_SERVICE);
+            // Started once; a service already running keeps polling.
+            if (!_isForegroundServiceStarted)
+                StartService();
         }
 
         void StopService()

@@ -7,7 +7,7 @@ namespace VelvoRix.Android.Provisioning {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LoginInformationMobile))]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.aongreaterinsight.com/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.benefitsportal.example/")]
     public class LoginInformation {
         
         private bool attemptsExceededField;

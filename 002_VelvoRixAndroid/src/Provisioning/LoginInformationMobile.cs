@@ -5,7 +5,7 @@ namespace VelvoRix.Android.Provisioning {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.aongreaterinsight.com/")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.benefitsportal.example/")]
     public class LoginInformationMobile : LoginInformation {
         
         private int employeeIDField;

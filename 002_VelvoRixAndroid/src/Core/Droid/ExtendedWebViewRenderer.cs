@@ -5,6 +5,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using WebView = Android.Webkit.WebView;
 
+[assembly: ExportRenderer(typeof(CustomWebViewForHeight), typeof(Core.Droid.ExtendedWebViewRenderer))]
+
 namespace Core.Droid
 {
     public class ExtendedWebViewRenderer: WebViewRenderer

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using Autofac;
+using VelvoRix.Android;
+using VelvoRix.Helpers;
+using VelvoRix.Infrastructure;
+using VelvoRix.Interfaces;
+using VelvoRix.Stubs.Server;
+using VelvoRix.ViewModels;
+using VelvoRix.Views;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VelvoRix.Tests
+{
+    /// <summary>
+    /// The phone the tests use: the replacement web API on a free port and the app started through
+    /// MainActivity as the device example starts it, then touched as a user would.
+    /// </summary>
+    public static class Phone
+    {
+        public const string Pin = "4821";
+        public static readonly int Port;
+        public static ApiServer Server;
+        public static MainActivity Activity;
+
+        static Phone()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            var folder = Path.Combine(Path.GetTempPath(), "velvorix-tests-" + Port);
+            if (Directory.Exists(folder))
+                Directory.Delete(folder, true);
+            Environment.SetEnvironmentVariable("VELVORIX_DEVICE_DIR", folder);
+        }
+
+        public static string BaseUri => "http://127.0.0.1:" + Port;
+
+        /// <summary>
+        /// Fresh server data, the app running, no dialog open and the login page shown.
+        /// </summary>
+        public static LoginView Start()
+        {
+            Server?.Stop();
+            Server = ApiServer.Start(Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
+            foreach (var dialog in Forms.Dialogs.ToList())
+                dialog.Answer(dialog.Buttons.Last());
+            if (Activity == null)
+            {
+                Settings.ServiceBaseUri = BaseUri;
+                Settings.ProvisioningServiceUri = BaseUri + "/svc/Provisioning.asmx";
+                Activity = new MainActivity();
+                Activity.PerformCreate(null);
+                Activity.PerformStart();
+                Activity.PerformResume();
+            }
+            else if (!(Page is LoginView))
+            {
+                Do(() => ((LoginViewModel)Resolve<IViewFactory>().Resolve<LoginViewModel>().BindingContext).Logout(true));
+            }
+            Assert.True(WaitFor(() => Page is LoginView), "the login page is not shown");
+            Settle();
+            return (LoginView)Page;
+        }
+
+        public static T Resolve<T>() => AutofacConfig.GetConfiguredContainer().Resolve<T>();
+
+        /// <summary>
+        /// Runs the main thread until nothing has run for a moment.
+        /// </summary>
+        public static void Settle() => Forms.RunUntilIdle(TimeSpan.FromMilliseconds(300));
+
+        public static bool WaitFor(Func<bool> condition) => Forms.RunLoop(condition, TimeSpan.FromSeconds(20));
+
+        /// <summary>
+        /// Does what a touch does: runs on the main thread, then lets the app settle.
+        /// </summary>
+        public static void Do(Action action)
+        {
+            var done = false;
+            Device.BeginInvokeOnMainThread(() =>
+            {
+                done = true;
+                action();
+            });
+            Assert.True(WaitFor(() => done));
+            Settle();
+        }
+
+        /// <summary>
+        /// Starts the call on the main thread, runs it until it is done and returns its result.
+        /// </summary>
+        public static T Await<T>(Func<System.Threading.Tasks.Task<T>> call)
+        {
+            System.Threading.Tasks.Task<T> task = null;
+            Device.BeginInvokeOnMainThread(() => task = call());
+            Assert.True(WaitFor(() => task != null && task.IsCompleted), "the call did not finish");
+            return task.Result;
+        }
+
+        /// <summary>
+        /// The page on top of the navigation stack (or of the modal stack).
+        /// </summary>
+        public static Page Page
+        {
+            get
+            {
+                var page = Application.Current.MainPage;
+                page = page.Navigation.ModalStack.LastOrDefault() ?? page;
+                while (page is IPageContainer<Page> container)
+                    page = container.CurrentPage;
+                return page;
+            }
+        }
+
+        public static T ViewModel<T>() where T : class => Page.BindingContext as T;
+
+        /// <summary>
+        /// Waits for the page bound to a T and returns its view model.
+        /// </summary>
+        public static T Shows<T>() where T : class
+        {
+            Assert.True(WaitFor(() => ViewModel<T>() != null), typeof(T).Name + " is not shown; shown: "
+                + Page.GetType().Name + Forms.Dialogs.Select(d => " | " + d.Title + ": " + d.Message).FirstOrDefault());
+            Settle();
+            return ViewModel<T>();
+        }
+
+        /// <summary>
+        /// Waits for an alert or action sheet and returns it, unanswered.
+        /// </summary>
+        public static PendingDialog Dialog()
+        {
+            Assert.True(WaitFor(() => Forms.Dialogs.Count > 0), "no dialog shown on " + Page.GetType().Name);
+            return Forms.Dialogs[0];
+        }
+
+        public static void Answer(string button)
+        {
+            Dialog().Answer(button);
+            Settle();
+        }
+
+        public static IEnumerable<Element> Elements(Element root)
+        {
+            yield return root;
+            foreach (var child in ((IElementController)root).LogicalChildren)
+                foreach (var element in Elements(child))
+                    yield return element;
+        }
+
+        /// <summary>
+        /// Taps the visible button with this text on the page shown.
+        /// </summary>
+        public static void Tap(string text)
+        {
+            var button = Elements(Page).OfType<Button>().FirstOrDefault(b => b.IsVisible && b.Text == text);
+            Assert.True(button != null, "no button '" + text + "' on " + Page.GetType().Name);
+            Do(((IButtonController)button).SendClicked);
+        }
+
+        public static void Type(Entry entry, string text)
+        {
+            Do(() => entry.Text = text);
+        }
+
+        /// <summary>
+        /// Types the user name, password and PIN into the login page and taps its login button.
+        /// </summary>
+        public static void SignIn(string user, string password, string pin = Pin)
+        {
+            var page = Assert.IsType<LoginView>(Page);
+            var vm = (LoginViewModel)page.BindingContext;
+            Type(page.FindByName<Entry>("UserNameEntry"), user);
+            Type(page.FindByName<Entry>("PasswordEntry"), password);
+            Type(Elements(page).OfType<Entry>().Single(e => e.Keyboard == Keyboard.Numeric), pin);
+            Tap(vm.LocalizationService.Translate(LocalizationKeys.VelvoRix_LoginForm_LoginButton));
+        }
+    }
+}

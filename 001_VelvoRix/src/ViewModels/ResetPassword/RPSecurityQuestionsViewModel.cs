@@ -274,6 +274,7 @@ namespace VelvoRix.ViewModels.ResetPassword
                     QuestionID = element.Id,
                     QuestionText = element.QuestionText,
                     NavigateToLoginPageCommand = NavigateToLoginPageCommand,
+                    LocalizationService = LocalizationService,
                     Answer = ""
                 });
                 // Each row is given 105 units of height, so three questions give a list height of

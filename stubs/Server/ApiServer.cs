@@ -73,7 +73,7 @@ namespace VelvoRix.Stubs.Server
                 ["GET /employee/beneficiary"] = c => c.Emp["Beneficiary"],
                 ["GET /employee/benefitsmatrix"] = c => c.Emp["BenefitsMatrix"],
                 ["GET /employee/contactpreferences"] = c => c.Emp["ContactPreferences"],
-                ["POST /employee/contactpreferences"] = c => { c.Emp["ContactPreferences"] = c.Body; return Result(SaveResult(true), true); },
+                ["POST /employee/contactpreferences"] = c => { ((JObject)c.Emp["ContactPreferences"]).Merge(c.Body); return Result(SaveResult(true), true); },
                 ["POST /employee/marketingpreference"] = MarketingPreference,
                 ["GET /employee/getenrolmenteligibilities"] = c => c.Emp["EnrolmentEligibilities"],
                 ["GET /employee/getuserinfo"] = c => c.Emp["UserInfo"],
@@ -299,7 +299,7 @@ namespace VelvoRix.Stubs.Server
             var benefits = account["EmployeeSpendingAccountBenefits"];
             var item = info["ClaimItems"][c.Query["ClaimItemID"] ?? (string)benefits.First()["RecordID"]];
             info.Remove("ClaimItems");
-            info["SpendingAccounts"] = new JArray(accounts);
+            info["SpendingAccounts"] = accounts.DeepClone();
             info["CurrentSpendingAccountBalance"] = account["EmployeeSpendingAccountBalance"];
             info["SpendingAccountBenefits"] = benefits;
             info["ExistingClaimItem"] = item;
@@ -485,12 +485,13 @@ namespace VelvoRix.Stubs.Server
         private JToken SecurityQuestions(Call c)
         {
             var emp = EmployeeOfBody(c);
-            if (emp == null)
+            // An unknown user under a known PIN gets the settings and no questions, as a user without any.
+            if (emp == null && !_data["Employees"].Any(e => (string)e["PIN"] == (string)c.Body?["PIN"]))
                 return NotFound(c);
             return new JObject
             {
                 ["ClientSecuritySettings"] = new JObject { ["PasswordStrengthOptions"] = _data["PasswordStrengthOptions"] },
-                ["SecurityQuestions"] = new JArray(emp["SecurityAnswers"].Select(q => new JObject { ["Id"] = q["Id"], ["QuestionText"] = q["QuestionText"] })),
+                ["SecurityQuestions"] = new JArray((emp?["SecurityAnswers"] ?? new JArray()).Select(q => new JObject { ["Id"] = q["Id"], ["QuestionText"] = q["QuestionText"] })),
                 ["DateFormatString"] = _data["ClientUIConfig"]["DateFormat"]
             };
         }

@@ -50,8 +50,7 @@ namespace VelvoRix.Tests
         /// </summary>
         public static LoginView Start()
         {
-            Server?.Stop();
-            Server = ApiServer.Start(Port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
+            RestartServer();
             foreach (var dialog in Forms.Dialogs.ToList())
                 dialog.Answer(dialog.Buttons.Last());
             if (Activity == null)
@@ -70,6 +69,24 @@ namespace VelvoRix.Tests
             Assert.True(WaitFor(() => Page is LoginView), "the login page is not shown");
             Settle();
             return (LoginView)Page;
+        }
+
+        /// <summary>
+        /// The replacement web API starts again from its seed data, changed as given; tokens it
+        /// issued are unknown.
+        /// </summary>
+        public static void RestartServer(Action<Newtonsoft.Json.Linq.JObject> change = null)
+        {
+            var seed = Path.Combine(Path.GetDirectoryName(typeof(Phone).Assembly.Location), "seed.json");
+            if (change != null)
+            {
+                var data = Newtonsoft.Json.Linq.JObject.Parse(File.ReadAllText(seed));
+                change(data);
+                seed = Path.Combine(Path.GetTempPath(), "velvorix-seed-" + Port + ".json");
+                File.WriteAllText(seed, data.ToString());
+            }
+            Server?.Stop();
+            Server = ApiServer.Start(Port, seed);
         }
 
         public static T Resolve<T>() => AutofacConfig.GetConfiguredContainer().Resolve<T>();

@@ -88,9 +88,7 @@ namespace VelvoRix.Bootstrap
 			builder.RegisterType<TermsAndConditionsViewModel>();
 			builder.RegisterType<TermsDescriptionView>().SingleInstance();
 
-			// The view model is shared while the view is new. Each new page gets the same view
-			// model state.
-			builder.RegisterType<ChangePasswordSuccessViewModel>().SingleInstance();
+			builder.RegisterType<ChangePasswordSuccessViewModel>();
 			builder.RegisterType<ChangePasswordSuccessView>();
 
 			builder.RegisterType<RPConfirmIdentityViewModel>();

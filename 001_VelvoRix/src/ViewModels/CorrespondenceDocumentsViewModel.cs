@@ -208,7 +208,7 @@ namespace VelvoRix.ViewModels
                 // A denied permission ends the call silently, with no alert.
                 if (storagePermissionStatus == PermissionStatus.Granted)
                 {
-                    DependencyService.Get<IFileService>().OpenFile(correspondenceDocument.Document_Name, fileBuffer);
+                    DependencyService.Get<IFileService>().OpenFile(correspondenceDocument.Document_FileName, fileBuffer);
                 }
             }
             catch (Exception)

@@ -65,16 +65,17 @@ namespace VelvoRix.ViewModels
                 if (await Application.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_LoginForm_Title), LocalizationService.Translate(LocalizationKeys.VelvoRix_LoginForm_Delete), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Cancel)))
                 {
                     var model = (NotificationRowViewModel)notification;
-                    // The flag is set on the shared list so the next Save or rebuild leaves the
-                    // row out.
-                    NotificationDtos.FirstOrDefault(x => x.RecordID == model.RecordId).Deleted = true;
+                    // The flags are set on the shared list so the next Save or rebuild leaves the
+                    // row out; marked read too, so no later count takes it for an unread one.
+                    var deleted = NotificationDtos.FirstOrDefault(x => x.RecordID == model.RecordId);
+                    deleted.Deleted = deleted.Read = true;
                     Notifications.Remove(model);
                     // Deleted rows are excluded here, so a deleted unread item stops counting at
                     // once.
                     MainMenu.NotificationsCount = NotificationDtos.Count(x => x.Read == false && x.Deleted == false);
-                    // Marks the deleted item as read and posts the list; for an item that was
-                    // still unread this also lowers the app count by one.
-                    await UpdateNotificationTitle(model);
+                    // Sets labels and badge for the count above, without lowering it again, and
+                    // posts the list.
+                    await UpdateNotificationTitle(null);
                     TranslateMainMenu();
                     OnPropertyChanged("Notifications");
                     IsEmpty = Notifications.Count == 0;

@@ -82,6 +82,15 @@ namespace Xamarin.Forms
         }
 
         /// <summary>
+        /// Lets the given time pass for the main thread's delayed work (Handler.PostDelayed, timers): what falls due
+        /// within it runs at the next pump.
+        /// </summary>
+        public static void Elapse(TimeSpan time)
+        {
+            MainLoop.Instance.Elapse(time);
+        }
+
+        /// <summary>
         /// Runs the main thread's loop until no work has run for the given quiet time.
         /// </summary>
         public static void RunUntilIdle(TimeSpan quiet)

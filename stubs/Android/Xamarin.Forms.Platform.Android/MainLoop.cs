@@ -45,6 +45,23 @@ namespace Xamarin.Forms.Platform.Android
         }
 
         /// <summary>
+        /// Makes the work due within the given time due now, as if that time had passed.
+        /// </summary>
+        internal void Elapse(TimeSpan time)
+        {
+            lock (_queue)
+            {
+                var now = DateTime.UtcNow;
+                for (var i = 0; i < _queue.Count; i++)
+                {
+                    if (_queue[i].Due <= now + time)
+                        _queue[i] = (now, _queue[i].Seq, _queue[i].Work);
+                }
+            }
+            _posted.Set();
+        }
+
+        /// <summary>
         /// Runs the work that is due, including work it posts without delay, until none is due.
         /// An exception from the work ends the pump, as it would crash the app.
         /// </summary>

@@ -54,6 +54,13 @@ namespace VelvoRix.ViewModels.Benefits
 
         public string CurrencySymbol { get; set; }
 
+        // The costs as shown: in the client's currency format, after the line's symbol.
+        public string CostOfBenefitString => App.FormatCurrencyFunction(CostOfBenefit, CurrencySymbol);
+
+        public string EmployerCostString => App.FormatCurrencyFunction(EmployerCost, CurrencySymbol);
+
+        public string EmployeeCostString => App.FormatCurrencyFunction(EmployeeCost, CurrencySymbol);
+
         public List<BenefitsChartItem> ChartBenefitsData { get; set; }
 
         public ChartPalette ChartPalette { get; set; }

@@ -193,7 +193,11 @@ namespace VelvoRix.ViewModels.Home
                 case PageType.AboutMe: await navigator.PushAsync<AboutMeViewModel>(); break;
                 case PageType.Benefits: await navigator.PushAsync<BenefitsViewModel>(); break;
                 case PageType.Claims: await navigator.PushAsync<ClaimsSummaryViewModel>(); break;
-                case PageType.ClaimSubmit: await navigator.PushAsync<SubmitClaimViewModel>(); break;
+                case PageType.ClaimSubmit:
+                    await navigator.PushAsync<SubmitClaimViewModel>();
+                    // The claim form loads when it receives the claim to edit; null starts a blank one.
+                    MessagingCenter.Send<Application, Claims.ClaimData>(Application.Current, string.Empty, null);
+                    break;
                 case PageType.FsaStatement: await navigator.PushAsync<FsaStatementViewModel>(); break;
                 case PageType.CorrespondenceDocuments: await navigator.PushAsync<CorrespondenceDocumentsViewModel>(); break;
                 case PageType.Rewards: await navigator.PushAsync<RewardsViewModel>(); break;

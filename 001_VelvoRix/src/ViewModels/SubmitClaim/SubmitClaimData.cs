@@ -74,7 +74,7 @@ namespace VelvoRix.ViewModels.SubmitClaim
             get => _selectedSpendingAccount;
             set
             {
-                if (_selectedSpendingAccount == value) return;
+                if (_selectedSpendingAccount == value || value == null) return;
                 Set(ref _selectedSpendingAccount, value);
                 SpendingAccountChanged?.Execute(value);
             }
@@ -88,21 +88,21 @@ namespace VelvoRix.ViewModels.SubmitClaim
             get => _selectedClaimNature;
             set
             {
-                if (_selectedClaimNature == value) return;
+                if (_selectedClaimNature == value || value == null) return;
                 Set(ref _selectedClaimNature, value);
                 ClaimNatureChanged?.Execute(value);
             }
         }
 
-        public string SelectedClaimSubitem { get => _selectedClaimSubitem; set => Set(ref _selectedClaimSubitem, value); }
+        public string SelectedClaimSubitem { get => _selectedClaimSubitem; set => Select(ref _selectedClaimSubitem, value); }
 
-        public string SelectedClaimReceiver { get => _selectedClaimReceiver; set => Set(ref _selectedClaimReceiver, value); }
+        public string SelectedClaimReceiver { get => _selectedClaimReceiver; set => Select(ref _selectedClaimReceiver, value); }
 
-        public string SelectedClinic { get => _selectedClinic; set => Set(ref _selectedClinic, value); }
+        public string SelectedClinic { get => _selectedClinic; set => Select(ref _selectedClinic, value); }
 
-        public string SelectedProviderType { get => _selectedProviderType; set => Set(ref _selectedProviderType, value); }
+        public string SelectedProviderType { get => _selectedProviderType; set => Select(ref _selectedProviderType, value); }
 
-        public string SelectedReceiptCurrency { get => _selectedReceiptCurrency; set => Set(ref _selectedReceiptCurrency, value); }
+        public string SelectedReceiptCurrency { get => _selectedReceiptCurrency; set => Select(ref _selectedReceiptCurrency, value); }
 
         /// <summary>
         /// The reason field (IsOtherSelected) follows the chosen cause's CollectReason.
@@ -112,6 +112,7 @@ namespace VelvoRix.ViewModels.SubmitClaim
             get => _selectedExpenseCause;
             set
             {
+                if (value == null) return;
                 Set(ref _selectedExpenseCause, value);
                 IsOtherSelected = ExpenseCauses?.FirstOrDefault(x => x.Name == value)?.CollectReason ?? false;
             }
@@ -166,6 +167,19 @@ namespace VelvoRix.ViewModels.SubmitClaim
         public ICommand SpendingAccountChanged { get; set; }
 
         public ICommand ClaimNatureChanged { get; set; }
+
+        /// <summary>
+        /// A picker whose list is replaced (the form is rebuilt for the same claim) clears its
+        /// selection to null for a moment; that null is not taken as the user's choice, so the
+        /// picker selects the kept value again when it rebinds.
+        /// </summary>
+        private void Select(ref string field, string value, [CallerMemberName] string propertyName = null)
+        {
+            if (value != null)
+            {
+                Set(ref field, value, propertyName);
+            }
+        }
 
         private void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
         {

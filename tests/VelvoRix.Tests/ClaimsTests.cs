@@ -1,0 +1,274 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using VelvoRix.DTO;
+using VelvoRix.Helpers;
+using VelvoRix.Interfaces.ServiceInterfaces;
+using VelvoRix.Navigation;
+using VelvoRix.ViewModels;
+using VelvoRix.ViewModels.Claims;
+using Xamarin.Forms;
+using Xunit;
+
+namespace VelvoRix.Tests
+{
+    public class ClaimsTests
+    {
+        private static readonly byte[] Photo = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
+
+        private static T Open<T>(PageType pageType) where T : class
+        {
+            Phone.Start();
+            Phone.SignIn("jsmith", "Welcome2024!");
+            Phone.Shows<HomeViewModel>();
+            var entry = App.MainMenu.MenuItems.Single(x => x.PageType == pageType);
+            Phone.Do(() => entry.Command.Execute(entry.Name));
+            return Phone.Shows<T>();
+        }
+
+        private static string Text(string key) => Phone.Resolve<ILocalizationService>().Translate(key);
+
+        private static List<ClaimData> Rows(ClaimsSummaryViewModel vm) => vm.GroupedClaimSummeries.SelectMany(g => g).ToList();
+
+        private static List<EmployeeClaimRecordDTO> Stored()
+        {
+            return Phone.Await(Phone.Resolve<IClaimsService>().GetFSAStatementAndClaimHistory)
+                .SelectMany(y => y.EmployeeSpendingAccountClaimHistories).SelectMany(h => h.EmployeeClaimRecords).ToList();
+        }
+
+        private static ClaimsSummaryViewModel OpenClaims()
+        {
+            var vm = Open<ClaimsSummaryViewModel>(PageType.Claims);
+            Assert.True(Phone.WaitFor(() => !vm.IsBusy && vm.GroupedClaimSummeries.Any()));
+            return vm;
+        }
+
+        /// <summary>
+        /// Taps a claim row as its tap gesture does.
+        /// </summary>
+        private static void TapRow(ClaimData row) => Phone.Do(() => row.ClaimsDetailsCommand.Execute(row.ClaimUniqueId));
+
+        /// <summary>
+        /// Waits for the claim form, dismissing its information popup.
+        /// </summary>
+        private static SubmitClaimViewModel ClaimForm()
+        {
+            var vm = Phone.Shows<SubmitClaimViewModel>();
+            Assert.Equal(Text(LocalizationKeys.VelvoRix_ClaimSubmit_InformationPopup), Phone.Dialog().Message);
+            Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Assert.True(Phone.WaitFor(() => vm.SubmitClaimData != null && !vm.IsBusy && !vm.IsDataLoading));
+            Phone.Settle();
+            return vm;
+        }
+
+        private static SubmitClaimViewModel NewClaim()
+        {
+            OpenClaims();
+            Phone.Tap(Text(LocalizationKeys.VelvoRix_PageName_ClaimSubmit));
+            return ClaimForm();
+        }
+
+        private static void Pick(string item)
+        {
+            var picker = Phone.Elements(Phone.Page).OfType<Picker>().First(p => p.Items.Contains(item));
+            Phone.Do(() => picker.SelectedIndex = picker.Items.IndexOf(item));
+            Assert.True(Phone.WaitFor(() => !((SubmitClaimViewModel)Phone.Page.BindingContext).IsBusy));
+            Phone.Settle();
+        }
+
+        private static Entry AmountEntry => Phone.Page.FindByName<Entry>("SubmitClaimData_ReceiptAmount");
+
+        // The form's entries in order: reason, amount, receipt number, breakdown name, breakdown amount.
+        private static Entry ReceiptNumberEntry => Phone.Elements(Phone.Page).OfType<Entry>().ElementAt(2);
+
+        private static Button SubmitButton => Phone.Elements(Phone.Page).OfType<Button>().Single(b => b.Text == Text(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+
+        private static void Attach(byte[] photo, string action)
+        {
+            File.WriteAllBytes(Path.Combine(Forms.DeviceFolder, "photo.jpg"), photo);
+            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Attachment));
+            Assert.Equal(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Options), Phone.Dialog().Title);
+            Phone.Answer(Text(action));
+        }
+
+        [Fact]
+        public void SubmittingAClaimWithABreakdownAndAPhotoStoresItAndListsItInTheSummary()
+        {
+            var vm = NewClaim();
+            Assert.Equal("Health Spending Account", vm.SubmitClaimData.SelectedSpendingAccount);
+            Assert.Equal("Dental care", vm.SubmitClaimData.SelectedClaimNature);
+            Pick("Liam Smith");
+            Pick("US dollar");
+            Pick("Accident");
+            Phone.Do(() => Phone.Page.FindByName<DatePicker>("NullablePicker").Date = new DateTime(2024, 6, 3));
+            Phone.Type(ReceiptNumberEntry, "R-2001");
+            Phone.Do(() => Phone.Elements(Phone.Page).OfType<Editor>().Single().Text = "Cleaning and x-ray");
+            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownNewItem));
+            var entries = Phone.Elements(Phone.Page).OfType<Entry>().ToList();
+            Phone.Type(entries[3], "X-ray");
+            Phone.Type(entries[4], "45.50");
+            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownSave));
+            Assert.Equal("45.5", AmountEntry.Text);
+            Attach(Photo, LocalizationKeys.VelvoRix_ClaimSubmit_PickPhoto);
+            Assert.Single(vm.Attachments);
+
+            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+            Assert.Equal(Text(LocalizationKeys.VelvoRix_ClaimSubmit_SubmitSuccess), Phone.Dialog().Message);
+            Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
+
+            var summary = Phone.Shows<ClaimsSummaryViewModel>();
+            Assert.True(Phone.WaitFor(() => !summary.IsBusy && Rows(summary).Any(c => c.ClaimNumber == 1005)));
+            var row = Rows(summary).Single(c => c.ClaimNumber == 1005);
+            Assert.Equal(new[] { 1005, 1003, 1001 }, summary.GroupedClaimSummeries.Single(g => g.SpendingAccountType == "Health Spending Account").Select(c => c.ClaimNumber));
+            Assert.Equal(("Liam Smith", "Pending", "US dollar 45.50"), (row.Title, row.Status, row.ReceiptAmountString));
+            TapRow(row);
+            Assert.True(summary.IsPopupOpen && summary.IsClaimEditable);
+            Assert.Equal(new[] { "Consultation", "Treatment", "X-ray" }, summary.SelectedClaim.Breakdowns.Select(b => b.Name));
+            Assert.Equal("US dollar 45.50", summary.SelectedClaim.Breakdowns[2].AmountString);
+            Assert.Equal(vm.Attachments[0].Name, summary.SelectedClaim.Attachments.Single().Name);
+
+            var stored = Stored().Single(c => c.ClaimNumber == 1005);
+            Assert.Equal(("Dental care", "Liam Smith", "Harbour Dental Clinic", "Accident", "Dentist"),
+                (stored.ClaimItem, stored.ClaimantName, stored.Clinic, stored.ExpenseCause, stored.ProviderType));
+            Assert.Equal((45.5, "US dollar", "R-2001", "Cleaning and x-ray"), (stored.ReceiptAmount, stored.ReceiptCurrency, stored.ReceiptNumber, stored.AdditionalInfo));
+            Assert.StartsWith("2024-06-03", stored.ReceiptDate);
+            Assert.Equal(Convert.ToBase64String(Photo), stored.Attachments.Single().Document_File);
+        }
+
+        [Fact]
+        public void TheYearPickerRegroupsTheClaimsAndDetailsShowBreakdownsAndAttachments()
+        {
+            var vm = OpenClaims();
+            Assert.Equal(new[] { "Health Spending Account", "Wellness Spending Account" }, vm.GroupedClaimSummeries.Select(g => g.SpendingAccountType));
+            Assert.Equal(new[] { 1003, 1001, 1004, 1002 }, Rows(vm).Select(c => c.ClaimNumber));
+            var years = Phone.Page.FindByName<Picker>("Years");
+            Assert.Equal(2, years.Items.Count);
+            Assert.EndsWith("2023", years.Items[1]);
+
+            Phone.Do(() => years.SelectedIndex = 1);
+            var old = Rows(vm).Single();
+            Assert.Equal((901, "Health Spending Account"), (old.ClaimNumber, vm.GroupedClaimSummeries.Single().SpendingAccountType));
+            TapRow(old);
+            Assert.True(vm.IsPopupOpen);
+            Assert.False(vm.IsClaimEditable);
+            Assert.Equal(new[] { "Canadian dollar 60.00", "Canadian dollar 150.00" }, vm.SelectedClaim.Breakdowns.Select(b => b.AmountString));
+            Assert.Equal(60, vm.SelectedClaim.BreakDownHeightRequest);
+            Assert.Equal("receipt_0901.jpg", vm.SelectedClaim.Attachments.Single().Name);
+            Phone.Tap(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Assert.False(vm.IsPopupOpen);
+
+            Phone.Do(() => years.SelectedIndex = 0);
+            Assert.Equal(4, Rows(vm).Count);
+            // Only a pending claim offers the edit button; approved and rejected ones do not.
+            foreach (var row in Rows(vm))
+            {
+                TapRow(row);
+                Assert.Equal(row.Status == "Pending", vm.IsClaimEditable);
+                Assert.Equal(row.ClaimNumber, vm.SelectedClaim.ClaimNumber);
+            }
+        }
+
+        [Fact]
+        public void EditingAPendingClaimUpdatesTheStoredClaim()
+        {
+            var summary = OpenClaims();
+            var count = Stored().Count;
+            TapRow(Rows(summary).Single(c => c.ClaimNumber == 1003));
+            Phone.Tap(Text(LocalizationKeys.VelvoRix_AboutMe_Preferences_Edit));
+            var vm = ClaimForm();
+            Assert.True(Phone.WaitFor(() => vm.IsPageInEditMode && !vm.IsDataLoading && vm.SubmitClaimData.SelectedClaimNature == "Vision care"));
+            Phone.Settle();
+            var form = vm.SubmitClaimData;
+            Assert.Equal(("Health Spending Account", "Emma Smith", "Canadian dollar", "Optometrist", "85"),
+                (form.SelectedSpendingAccount, form.SelectedClaimReceiver, form.SelectedReceiptCurrency, form.SelectedProviderType, AmountEntry.Text));
+
+            Phone.Type(AmountEntry, "95.25");
+            Pick("Bay Street Vision Centre");
+            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+            Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Shows<ClaimsSummaryViewModel>();
+
+            var stored = Stored();
+            Assert.Equal(count, stored.Count);
+            var claim = stored.Single(c => c.RecordID == "e10001-cl2");
+            Assert.Equal((1003, 95.25, "Emma Smith", "Vision care", "Bay Street Vision Centre"), (claim.ClaimNumber, claim.ReceiptAmount.Value, claim.ClaimantName, claim.ClaimItem, claim.Clinic));
+        }
+
+        [Fact]
+        public void AnEmptyAmountKeepsTheClaimFromBeingSubmitted()
+        {
+            Open<SubmitClaimViewModel>(PageType.ClaimSubmit);
+            var vm = ClaimForm();
+            var count = Stored().Count;
+            Pick("Wellness Spending Account");
+            var form = vm.SubmitClaimData;
+            Assert.Equal(("Wellness Spending Account", "Fitness", "John Smith", "$ 440.00", "Membership"),
+                (form.SelectedSpendingAccount, form.SelectedClaimNature, form.SelectedClaimReceiver, form.CurrentBalanceString, form.SelectedExpenseCause));
+            Assert.False(vm.SubmitClaimConfig.ShowClinics);
+            Phone.Type(ReceiptNumberEntry, "R-3001");
+            Assert.True(string.IsNullOrEmpty(AmountEntry.Text));
+            Assert.False(SubmitButton.IsEnabled);
+            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+            Assert.Empty(Forms.Dialogs);
+            Assert.Equal(count, Stored().Count);
+
+            Phone.Type(AmountEntry, "12.345");
+            Assert.Equal("12.34", AmountEntry.Text);
+            Assert.True(SubmitButton.IsEnabled);
+            Phone.Type(AmountEntry, "");
+            Assert.False(SubmitButton.IsEnabled);
+        }
+
+        [Fact]
+        public void APhotoOverTheSizeLimitIsRefusedWithTheLimitMessage()
+        {
+            var vm = NewClaim();
+            Assert.Equal(2097152, vm.SubmitClaimData.AttachmentMaxFileSize);
+            Attach(new byte[1600000], LocalizationKeys.VelvoRix_ClaimSubmit_TakePhoto);
+            Assert.Equal(Text(LocalizationKeys.VelvoRix_ClaimSubmit_MaxFileSizeError) + " 2 MB", Phone.Dialog().Message);
+            Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Assert.Empty(vm.Attachments);
+
+            Attach(Photo, LocalizationKeys.VelvoRix_ClaimSubmit_TakePhoto);
+            Assert.Empty(Forms.Dialogs);
+            Assert.Equal(Photo, vm.Attachments.Single().Data);
+        }
+
+        [Fact]
+        public void TheStatementShowsBalancesAccrualsAndEligibleBenefits()
+        {
+            var vm = Open<FsaStatementViewModel>(PageType.FsaStatement);
+            Assert.True(Phone.WaitFor(() => !vm.IsBusy && vm.EmployeeSpendingAccounts.Any()));
+            var hsa = vm.EmployeeSpendingAccounts[0];
+            var wsa = vm.EmployeeSpendingAccounts[1];
+            Assert.Equal(2, vm.EmployeeSpendingAccounts.Count);
+            Assert.Equal(("Health Spending Account", "$1,295.00", "$1,500.00", "$120.00", "$85.00"),
+                (hsa.Name, hsa.AvailableBalance, hsa.InitialBalance, hsa.SpentClaims, hsa.PendingClaims));
+            Assert.Equal(("Wellness Spending Account", "$440.00", "$60.00"), (wsa.Name, wsa.AvailableBalance, wsa.SpentClaims));
+            Assert.Equal("Annual allocation $1,500.00", hsa.EmployeeSpendingAccountAccruals.Select(x => x.AccrualType + " " + x.AmountString).Single());
+            Assert.Equal(35, hsa.AccrualsListHeight);
+            // Only the first account starts expanded; tapping the second one's header expands it.
+            Assert.True(hsa.IsExpanded);
+            Assert.False(wsa.IsExpanded);
+            Phone.Do(() => wsa.ExpandCommand.Execute(null));
+            Assert.True(wsa.IsExpanded);
+
+            Phone.Do(() => hsa.OpenPopupCommand.Execute(hsa));
+            Assert.True(vm.IsPopupOpen);
+            Assert.Same(hsa, vm.SelectedRecord);
+            var dental = hsa.Benefits[0];
+            Assert.Equal(new[] { "Dental care", "Vision care" }, hsa.Benefits.Select(b => b.Name));
+            var claimants = new[] { LocalizationKeys.VelvoRix_FSAStatement_ClaimantType_Employee, LocalizationKeys.VelvoRix_FSAStatement_ClaimantType_Spouse,
+                LocalizationKeys.VelvoRix_FSAStatement_ClaimantType_DomesticPartner, LocalizationKeys.VelvoRix_FSAStatement_ClaimantType_Child };
+            Assert.Equal(string.Join(", ", claimants.Select(Text)), dental.ClaimantType);
+            Assert.Equal(("Cleanings, fillings and orthodontics.", "Up to the available balance"), (dental.Description, dental.Limit));
+            // The first benefit starts expanded (200) and the second collapsed (44): 244 is over 200, so 245.
+            Assert.Equal(245, vm.BenefitsPopupDynamicHeight);
+            Phone.Do(() => dental.ExpandBenefitCommand.Execute(null));
+            Assert.Equal(88, vm.BenefitsPopupDynamicHeight);
+            Phone.Tap(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Assert.False(vm.IsPopupOpen);
+        }
+    }
+}

@@ -11,7 +11,8 @@ namespace VelvoRix.Stubs.Server
     /// <summary>
     /// Answers the four SOAP 1.1 document/literal operations of the head's proxy from the server's
     /// data: each request's body holds one element named after the operation, and the answer is
-    /// "{operation}Response" holding "{operation}Result", all in the service namespace.
+    /// "{operation}Response" holding "{operation}Result", all in the service namespace. Wrong service
+    /// credentials get a failed login, and an empty result from the other operations.
     /// </summary>
     internal static class ProvisioningSoap
     {
@@ -25,23 +26,37 @@ namespace VelvoRix.Stubs.Server
             {
                 var call = XDocument.Load(context.Request.InputStream).Root.Element(Soap + "Body").Elements().First();
                 var name = call.Name.LocalName;
+                var service = (JObject)data["Provisioning"]["ServiceCredentials"];
+                var credentials = call.Element(Ns + "serviceCredentials");
+                var serviceKnown = (string)credentials?.Element(Ns + "Username") == (string)service["Username"]
+                    && (string)credentials?.Element(Ns + "Password") == (string)service["Password"];
                 object result;
-                switch (name)
+                if (!serviceKnown)
                 {
-                    case "Login":
-                        result = Login(data, call.Element(Ns + "sessionCredentials"));
-                        break;
-                    case "GetClientUIConfiguration":
-                        result = Fields((JObject)data["ClientUIConfig"]);
-                        break;
-                    case "GetCustomResourceStringList":
-                        result = ResourceStrings(data, call);
-                        break;
-                    case "GetValidLanguages":
-                        result = data["Languages"].Select(l => new XElement(Ns + "UserLanguageType", Fields((JObject)l)));
-                        break;
-                    default:
-                        throw new InvalidOperationException("Unknown operation: " + name);
+                    // The service's failure: a refused login, and nothing from the other operations.
+                    result = name == "Login"
+                        ? Fields(new JObject { ["Success"] = false, ["Message"] = "authentication-failed: the service credentials are incorrect." })
+                        : null;
+                }
+                else
+                {
+                    switch (name)
+                    {
+                        case "Login":
+                            result = Login(data, call.Element(Ns + "sessionCredentials"));
+                            break;
+                        case "GetClientUIConfiguration":
+                            result = Fields((JObject)data["ClientUIConfig"]);
+                            break;
+                        case "GetCustomResourceStringList":
+                            result = ResourceStrings(data, call);
+                            break;
+                        case "GetValidLanguages":
+                            result = data["Languages"].Select(l => new XElement(Ns + "UserLanguageType", Fields((JObject)l)));
+                            break;
+                        default:
+                            throw new InvalidOperationException("Unknown operation: " + name);
+                    }
                 }
                 body = new XElement(Ns + (name + "Response"), new XElement(Ns + (name + "Result"), result));
                 context.Response.StatusCode = 200;
@@ -59,11 +74,12 @@ namespace VelvoRix.Stubs.Server
             context.Response.Close();
         }
 
-        // Checks user name and password as the REST sign-in does (no PIN here).
+        // Checks user name and password as the REST sign-in does (no PIN here), of an employee or of
+        // one of the service's own accounts.
         private static XElement[] Login(JObject data, XElement credentials)
         {
             var userName = (string)credentials.Element(Ns + "UserName");
-            var emp = data["Employees"].Cast<JObject>().FirstOrDefault(e =>
+            var emp = data["Employees"].Concat(data["Provisioning"]["Accounts"]).Cast<JObject>().FirstOrDefault(e =>
                 string.Equals((string)e["UserName"], userName, StringComparison.OrdinalIgnoreCase)
                 && (string)e["Password"] == (string)credentials.Element(Ns + "Password"));
             if (emp == null)

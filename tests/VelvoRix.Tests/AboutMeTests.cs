@@ -90,7 +90,8 @@ namespace VelvoRix.Tests
         [Fact]
         public void AnEmployeeWithoutDependantsOrBeneficiariesSeesTheEmptyListMessages()
         {
-            ServerWith(data =>
+            Phone.Start();
+            Phone.RestartServer(data =>
             {
                 data["Employees"][0]["Dependent"] = new JArray();
                 data["Employees"][0]["Beneficiary"] = new JArray();
@@ -113,7 +114,8 @@ namespace VelvoRix.Tests
         [Fact]
         public void TheClientsDisplayFlagsHideWhatTheyHide()
         {
-            ServerWith(data =>
+            Phone.Start();
+            Phone.RestartServer(data =>
             {
                 var config = data["ClientUIConfig"];
                 config["ProfileWorkInfoDisplay"] = false;
@@ -220,17 +222,6 @@ namespace VelvoRix.Tests
                 client.Headers[HttpRequestHeader.Authorization] = Settings.TokenType + " " + Settings.AccessToken;
                 return JObject.Parse(client.DownloadString(Phone.BaseUri + "/Employee/ContactPreferences"));
             }
-        }
-
-        private static void ServerWith(Action<JObject> change)
-        {
-            Phone.Start();
-            var data = JObject.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Phone).Assembly.Location), "seed.json")));
-            change(data);
-            var file = Path.Combine(Path.GetTempPath(), "velvorix-aboutme-" + Phone.Port + ".json");
-            File.WriteAllText(file, data.ToString());
-            Phone.Server.Stop();
-            Phone.Server = ApiServer.Start(Phone.Port, file);
         }
     }
 }

@@ -97,7 +97,7 @@ namespace VelvoRix.Tests
         public void TextsComeInTheUsersLanguageAndKeysTheServerLacksInEnglish()
         {
             Phone.Start();
-            ServerWith(data => data["Employees"][0]["Language"] = "fr-ca");
+            Phone.RestartServer(data => data["Employees"][0]["Language"] = "fr-ca");
             Phone.SignIn("jsmith", "Welcome2024!");
             var home = Phone.Shows<HomeViewModel>();
 
@@ -119,7 +119,7 @@ namespace VelvoRix.Tests
         public void TheMaintenanceFlagShowsTheBannerAndReturnsToLogin()
         {
             Phone.Start();
-            ServerWith(data => data["ClientUIConfig"]["MobileDisplayAppMaintenanceBanner"] = true);
+            Phone.RestartServer(data => data["ClientUIConfig"]["MobileDisplayAppMaintenanceBanner"] = true);
             Phone.SignIn("jsmith", "Welcome2024!");
 
             var banner = Phone.Dialog();
@@ -137,7 +137,7 @@ namespace VelvoRix.Tests
         public void TheClientBrandingAppliesAndIsKeptForTheNextStart()
         {
             Phone.Start();
-            ServerWith(data =>
+            Phone.RestartServer(data =>
             {
                 data["ClientUIConfig"]["MobileAppColorScheme"] = "#07E024";
                 data["ClientUIConfig"]["MobileAppLogoURL"] = "https://cdn.benefits.example/logo.png";
@@ -157,25 +157,13 @@ namespace VelvoRix.Tests
             Assert.Equal("green", Settings.AppColorScheme);
 
             // A scheme the app does not know gets the red theme and keeps the stored one.
-            ServerWith(data => data["ClientUIConfig"]["MobileAppColorScheme"] = "teal");
+            Phone.RestartServer(data => data["ClientUIConfig"]["MobileAppColorScheme"] = "teal");
             Phone.SignIn("jsmith", "Welcome2024!");
             Phone.Shows<HomeViewModel>();
             Assert.Equal("red", App.Theme.Name);
             Assert.Equal("green", Application.Current.Properties[Constants.AppColorScheme]);
         }
 
-        /// <summary>
-        /// Restarts the server on changed seed data.
-        /// </summary>
-        private static void ServerWith(Action<JObject> change)
-        {
-            var data = JObject.Parse(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(Phone).Assembly.Location), "seed.json")));
-            change(data);
-            var file = Path.Combine(Path.GetTempPath(), "velvorix-home-seed-" + Phone.Port + ".json");
-            File.WriteAllText(file, data.ToString());
-            Phone.Server.Stop();
-            Phone.Server = ApiServer.Start(Phone.Port, file);
-        }
 
         private static System.Collections.Generic.List<MainMenuItem> MenuList(BaseContentPage page)
         {

@@ -21,9 +21,11 @@ namespace VelvoRix.Tests
         [Fact]
         public void Explore()
         {
+            AppDomain.CurrentDomain.FirstChanceException += (s, e) => System.IO.File.AppendAllText("/tmp/j16/fce.txt", "FCE " + e.Exception.GetType().Name + ": " + e.Exception.Message + "\n" + e.Exception.StackTrace + "\n\n");
             Phone.Start();
             Phone.SignIn("jsmith", "Welcome2024!");
             Phone.Shows<HomeViewModel>();
+            _out.WriteLine("after home dialogs " + string.Join("|", Forms.Dialogs.Select(d => d.Title + ":" + d.Message)));
             OpenMenu("Settings");
             var vm = Phone.Shows<SettingsViewModel>();
             _out.WriteLine("langs " + string.Join(",", vm.Languages?.Select(l => l.LanguageName + "=" + l.LanguageCode) ?? new string[0]));

@@ -54,6 +54,9 @@ namespace VelvoRix.Tests
                 Assert.All(named, f => Assert.True(f.GetValue(view) != null, view.GetType().Name + "." + f.Name));
                 Assert.True(view is ContentPage content && content.Content != null, view.GetType().Name + " has no content");
             }
+            // Timers the pages started (the password-success page moves on after 5 seconds) run now.
+            Forms.Elapse(System.TimeSpan.FromSeconds(6));
+            Phone.Settle();
         }
     }
 }

@@ -141,6 +141,8 @@ namespace VelvoRix.ViewModels
                 if (!await GetClientUIConfig()) return;
                 await LocalizationService.Initialize(App.ClientUiConfig.Language);
                 await GetUserInfo();
+                // The password rules that the first-time password change checks against.
+                App.SecurityInfo = await ResetPasswordService.GetSecuritySettingsAndQuestions();
 
                 var token = GetDecodedAccessToken(Settings.AccessToken);
                 App.IsOnline2 = token != null && token.IsOnline2;

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using Newtonsoft.Json.Linq;
 using OxyPlot.Series;
 using VelvoRix.Helpers;
 using VelvoRix.Navigation;
-using VelvoRix.Stubs.Server;
 using VelvoRix.ViewModels;
 using VelvoRix.ViewModels.BaseViewModels;
 using VelvoRix.Views;
@@ -44,11 +42,11 @@ namespace VelvoRix.Tests
             Assert.Equal(new[] { T(LocalizationKeys.VelvoRix_Benefit_PrimaryBeneficiaries), "Emma Smith|60%", "Liam Smith|40%",
                 T(LocalizationKeys.VelvoRix_Benefit_ContingentBeneficiaries), "Estate of John Smith|100%" }, Allocations());
             Assert.Equal(2 * 44 + 3 * 70, benefits.DynamicAllocationListHeight);
-            Phone.Tap("Ok");
+            Phone.Tap(T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.False(benefits.IsPopupOpen);
             TapRow("BenefitsList", medical);
             Assert.Equal(new[] { T(LocalizationKeys.VelvoRix_Benefit_Dependants), "Emma Smith", "Liam Smith" }, Allocations());
-            Phone.Tap("Ok");
+            Phone.Tap(T(LocalizationKeys.VelvoRix_Common_Ok));
             TapRow("BenefitsList", benefits.BenefitsList[5]);
             Assert.False(benefits.IsPopupOpen);
 
@@ -85,7 +83,8 @@ namespace VelvoRix.Tests
         public void AnEmployeeWithNoBenefitsSeesTheEmptyMessage()
         {
             // Every line is without coverage and neither always shown nor awaiting evidence.
-            ServerWith(data =>
+            Phone.Start();
+            Phone.RestartServer(data =>
             {
                 foreach (var benefit in Matrix(data).SelectTokens("..Benefit").OfType<JObject>())
                     benefit["IsNoCoverage"] = true;
@@ -104,7 +103,8 @@ namespace VelvoRix.Tests
         [Fact]
         public void TheMatrixKeepsLinesByCoverageMergesGroupsAndFormatsInTheClientsCurrency()
         {
-            ServerWith(data =>
+            Phone.Start();
+            Phone.RestartServer(data =>
             {
                 data["ClientUIConfig"]["CurrencyFormat"] = "1.234.567,89";
                 var matrix = Matrix(data);
@@ -146,7 +146,8 @@ namespace VelvoRix.Tests
         [Fact]
         public void RewardsCountOnlyGroupsInTheStatementAndTheDashboardOnlyTabs()
         {
-            ServerWith(data =>
+            Phone.Start();
+            Phone.RestartServer(data =>
             {
                 var instance = data.SelectToken("Employees[0].TRSData.TRSInstanceInfo[0]");
                 instance["DisplayTotalRewardPercentage"] = false;
@@ -194,32 +195,21 @@ namespace VelvoRix.Tests
             }
             finally
             {
-                Phone.Server = ApiServer.Start(Phone.Port, Seed);
+                Phone.RestartServer();
             }
         }
-
-        private static readonly string Seed = Path.Combine(Path.GetDirectoryName(typeof(Phone).Assembly.Location), "seed.json");
 
         private static string T(string key) => App.LocalizationService.Translate(key);
 
         private static JToken Matrix(JObject data) => data.SelectToken("Employees[0].BenefitsMatrix");
-
-        private static void ServerWith(Action<JObject> change)
-        {
-            Phone.Start();
-            var data = JObject.Parse(File.ReadAllText(Seed));
-            change(data);
-            var file = Path.Combine(Path.GetTempPath(), "velvorix-benefits-" + Phone.Port + ".json");
-            File.WriteAllText(file, data.ToString());
-            Phone.Server.Stop();
-            Phone.Server = ApiServer.Start(Phone.Port, file);
-        }
 
         // Opens the side menu's entry for this page as a finger would and waits for its load.
         private static T Open<T>(PageType pageType, bool loaded = true) where T : LoadViewModel
         {
             var page = (BaseContentPage)Phone.Page;
             var menu = ((SliderMenu)page.SlideMenu).FindByName<ListView>("MainMenuList");
+            // The menu is filled when the page has appeared.
+            Assert.True(Phone.WaitFor(() => menu.ItemsSource != null));
             var entry = menu.ItemsSource.Cast<MainMenuItem>().Single(i => i.PageType == pageType);
             Phone.Do(() => menu.SelectedItem = entry);
             var vm = Phone.Shows<T>();

@@ -143,9 +143,9 @@ namespace VelvoRix.Tests
         [Fact]
         public void TheForegroundServiceStartedByMainActivityPollsEveryTwoMinutesAndSetsTheBadge()
         {
+            Phone.Start();
             var service = Assert.IsType<ForegroundService>(Context.RunningServices[typeof(ForegroundService)]);
             var broadcasts = LocalBroadcastManager.GetInstance(null).Sent;
-            Phone.Start();
             Phone.Do(() =>
             {
                 service.NotificationsService.ClearReceivedNotificationsIds();

@@ -67,6 +67,9 @@ namespace VelvoRix.Tests
                 Do(() => ((LoginViewModel)Resolve<IViewFactory>().Resolve<LoginViewModel>().BindingContext).Logout(true));
             }
             Assert.True(WaitFor(() => Page is LoginView), "the login page is not shown");
+            // Work the app delayed (the 2-minute notification poll, page timers) runs now, signed
+            // out, so that none of it falls into the middle of the next test.
+            Forms.Elapse(TimeSpan.FromMinutes(2));
             Settle();
             return (LoginView)Page;
         }
@@ -94,7 +97,7 @@ namespace VelvoRix.Tests
         /// <summary>
         /// Runs the main thread until nothing has run for a moment.
         /// </summary>
-        public static void Settle() => Forms.RunUntilIdle(TimeSpan.FromMilliseconds(300));
+        public static void Settle() => Assert.True(Forms.RunUntilIdle(TimeSpan.FromMilliseconds(300), TimeSpan.FromMinutes(1)), "the app never settles");
 
         public static bool WaitFor(Func<bool> condition) => Forms.RunLoop(condition, TimeSpan.FromSeconds(20));
 

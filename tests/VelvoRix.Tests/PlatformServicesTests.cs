@@ -30,7 +30,7 @@ namespace VelvoRix.Tests
         }
 
         /// <summary>
-        /// Signs jsmith in, opens the claim form from the menu and types an amount.
+        /// Signs jsmith in, opens the claim form from the menu and types a receipt number and an amount.
         /// </summary>
         private static void FillClaim()
         {
@@ -42,9 +42,6 @@ namespace VelvoRix.Tests
             var vm = Phone.Shows<SubmitClaimViewModel>();
             Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.True(Phone.WaitFor(() => vm.SubmitClaimData != null && !vm.IsBusy && !vm.IsDataLoading));
-            var picker = Phone.Elements(Phone.Page).OfType<Picker>().First(p => p.Items.Contains("Wellness Spending Account"));
-            Phone.Do(() => picker.SelectedIndex = picker.Items.IndexOf("Wellness Spending Account"));
-            Assert.True(Phone.WaitFor(() => !vm.IsBusy));
             Phone.Type(Phone.Elements(Phone.Page).OfType<Entry>().ElementAt(2), "R-4001");
             Phone.Type(Phone.Page.FindByName<Entry>("SubmitClaimData_ReceiptAmount"), "20");
         }
@@ -64,6 +61,9 @@ namespace VelvoRix.Tests
             Phone.Shows<ClaimsSummaryViewModel>();
             var logged = Analytics.Events.Skip(events).Single();
             Assert.Equal(("Claims", "ClaimsSucess"), (logged.Name, logged.Parameters.GetString(Settings.UserId)));
+            var stored = Phone.Await(Phone.Resolve<IClaimsService>().GetFSAStatementAndClaimHistory).SelectMany(y => y.EmployeeSpendingAccountClaimHistories)
+                .SelectMany(h => h.EmployeeClaimRecords).Single(c => c.ReceiptNumber == "R-4001");
+            Assert.Equal(20, stored.ReceiptAmount);
 
             var provisioning = App.ProvisioningServiceManager;
             var login = Call(() => provisioning.Login(null));
@@ -118,10 +118,13 @@ namespace VelvoRix.Tests
         {
             Phone.Start();
             Phone.SignIn("mchen", "FirstLogin1");
+            Phone.Shows<PrivacyPolicyViewModel>();
             var events = Analytics.Events.Count;
             Phone.Do(() => AnalyticsHelper.LogEvent("Claims", " ", "ClaimsFail"));
             Assert.Equal(events, Analytics.Events.Count);
             Phone.Do(() => AnalyticsHelper.SetUserProperty("UserName", Settings.Username));
+            Assert.Equal("mchen", Analytics.UserProperties["UserName"]);
+            Phone.Do(() => AnalyticsHelper.SetUserProperty("UserName", ""));
             Assert.Equal("mchen", Analytics.UserProperties["UserName"]);
         }
     }

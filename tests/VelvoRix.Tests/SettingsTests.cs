@@ -1,47 +1,197 @@
 using System;
 using System.Linq;
+using System.Text;
+using VelvoRix.DTO;
 using VelvoRix.Helpers;
 using VelvoRix.Interfaces.ServiceInterfaces;
 using VelvoRix.Navigation;
 using VelvoRix.ViewModels;
+using VelvoRix.ViewModels.SettingsPage;
 using VelvoRix.Views;
-using VelvoRix.Views.CustomControls;
 using Xamarin.Forms;
-using Xamarin.Forms.Platform.Android;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace VelvoRix.Tests
 {
     public class SettingsTests
     {
-        private readonly ITestOutputHelper _out;
-        public SettingsTests(ITestOutputHelper o) { _out = o; }
+        [Fact]
+        public void SettingsChangeLanguageFingerprintAndNotificationsAndTheMenuOpensThePortalAndTheLink()
+        {
+            Phone.Start();
+            Phone.SignIn("jsmith", "Welcome2024!");
+            var home = Phone.Shows<HomeViewModel>();
+
+            // The language: French is saved on the server, the texts are re-translated, back to Home.
+            var settings = OpenSettings();
+            Assert.Equal(new[] { "English", "Français (Canada)" }, settings.Languages.Select(l => l.LanguageName));
+            Assert.Equal("en-us", ((UserLanguageTypeDTO)LanguagePicker().SelectedItem).LanguageCode);
+            Phone.Do(() => LanguagePicker().SelectedIndex = 1);
+            Assert.Same(home, Phone.Shows<HomeViewModel>());
+            Assert.True(Phone.WaitFor(() => home.WelcomeText == "Bienvenue, John"), "welcome " + home.WelcomeText);
+            Assert.Equal("Déconnexion", App.MainMenu.MenuItems.Last().Name);
+            Assert.Single(Application.Current.MainPage.Navigation.NavigationStack);
+            Assert.Equal("fr-ca", Settings.AppLanguage);
+            Assert.Equal("fr-ca", Phone.Await(Phone.Resolve<IEmployeeClientUIConfigService>().GetClientUIConfig).Language);
+
+            // Fingerprint sign-in on and off: the flags are saved on the server and the token kept only while on.
+            settings = OpenSettings();
+            Assert.Equal("fr-ca", ((UserLanguageTypeDTO)LanguagePicker().SelectedItem).LanguageCode);
+            var fingerprint = SwitchOf(LocalizationKeys.VelvoRix_Settings_Fingerprint);
+            Phone.Do(() => fingerprint.IsToggled = true);
+            Assert.True(Phone.WaitFor(() => StoredUserInfo().FingerprintPrompt == 1), "the fingerprint prompt is not saved");
+            Assert.True(StoredUserInfo().FingerprintEnabled);
+            Assert.True(settings.FingerprintAuthenticationEnabled && Settings.FingerprintAuthenticationEnabled);
+            Assert.Equal(Settings.AccessToken, Application.Current.Properties[Constants.AccessToken]);
+            Phone.Do(() => fingerprint.IsToggled = false);
+            Assert.False(settings.FingerprintAuthenticationEnabled || Settings.FingerprintAuthenticationEnabled);
+            Assert.False(Application.Current.Properties.ContainsKey(Constants.AccessToken));
+
+            // The notification switches are kept in the Settings keys, on and off again.
+            foreach (var on in new[] { true, false })
+            {
+                Phone.Do(() => SwitchOf(LocalizationKeys.VelvoRix_Settings_AllowNotifications).IsToggled = on);
+                Phone.Do(() => SwitchOf(LocalizationKeys.VelvoRix_Settings_BadgeAppIcon).IsToggled = on);
+                var kept = new NotificationsSettingsViewModel();
+                Assert.Equal(new[] { on, on }, new[] { Settings.AllowNotifications, Settings.ShowBadgeAppIcon });
+                Assert.Equal(new[] { on, on }, new[] { kept.AllowNotifications, kept.ShowBadgeAppIcon });
+            }
+
+            // The portal page and the external link show the single-sign-on link in the user's culture.
+            OpenMenu("Benefits portal");
+            var portal = Phone.Shows<PageDisplayViewModel>();
+            Assert.Equal("Benefits portal", Phone.Page.Title);
+            AssertDeepLink(portal.Url, "Benefits/Summary");
+            OpenMenu("Wellness");
+            var link = Phone.Shows<ExternalLinkViewModel>();
+            Assert.Equal("Wellness", Phone.Page.Title);
+            AssertDeepLink(link.Url, "https://wellness.benefits.example/");
+        }
 
         [Fact]
-        public void Explore()
+        public void ChoosingTheLanguageInUseChangesNothing()
         {
-            AppDomain.CurrentDomain.FirstChanceException += (s, e) => System.IO.File.AppendAllText("/tmp/j16/fce.txt", "FCE " + e.Exception.GetType().Name + ": " + e.Exception.Message + "\n" + e.Exception.StackTrace + "\n\n");
+            Phone.Start();
+            Phone.SignIn("jsmith", "Welcome2024!");
+            var home = Phone.Shows<HomeViewModel>();
+            var settings = OpenSettings();
+            var page = Phone.Page;
+
+            // Opening the page selects the language in use, and choosing it again starts no change.
+            Phone.Do(() => LanguagePicker().SelectedItem = settings.Languages[0]);
+            Phone.Do(() => LanguagePicker().SelectedIndex = 0);
+            Assert.Same(page, Phone.Page);
+            Assert.Empty(Forms.Dialogs);
+            Assert.False(settings.IsBusy);
+            Assert.Equal("Welcome, John", home.WelcomeText);
+            Assert.Equal("English", settings.SelectedLanguage);
+            Assert.Equal("en-us", Settings.AppLanguage);
+        }
+
+        [Fact]
+        public void FingerprintOffIsSavedOnTheServerAndOnADeviceWithoutFingerprintsOnlyOnThePhone()
+        {
+            // Switched on in an earlier session: switching it off saves both flags.
+            SignInWithUserInfo(info => { info["FingerprintEnabled"] = true; info["FingerprintPrompt"] = 1; });
+            var settings = OpenSettings();
+            var fingerprint = SwitchOf(LocalizationKeys.VelvoRix_Settings_Fingerprint);
+            Phone.Do(() => fingerprint.IsToggled = true);
+            Phone.Do(() => fingerprint.IsToggled = false);
+            Assert.True(Phone.WaitFor(() => StoredUserInfo().FingerprintPrompt == 0), "the fingerprint prompt is not saved");
+            Assert.False(StoredUserInfo().FingerprintEnabled);
+
+            // A device without fingerprints keeps the switch on the phone and calls no server.
+            SignInWithUserInfo(info => info["_IsDeviceFingerprintCompatible"] = false);
+            settings = OpenSettings();
+            fingerprint = SwitchOf(LocalizationKeys.VelvoRix_Settings_Fingerprint);
+            Phone.Do(() => fingerprint.IsToggled = true);
+            Assert.True(settings.FingerprintAuthenticationEnabled);
+            Assert.Equal(Settings.AccessToken, Application.Current.Properties[Constants.AccessToken]);
+            var stored = StoredUserInfo();
+            Assert.Equal(Tuple.Create((bool?)false, (int?)0), Tuple.Create(stored.FingerprintEnabled, stored.FingerprintPrompt));
+            Phone.Do(() => fingerprint.IsToggled = false);
+        }
+
+        [Fact]
+        public void ThePortalPagesShowLoadingUntilTheWebViewHasNavigatedOnAndroid()
+        {
             Phone.Start();
             Phone.SignIn("jsmith", "Welcome2024!");
             Phone.Shows<HomeViewModel>();
-            _out.WriteLine("after home dialogs " + string.Join("|", Forms.Dialogs.Select(d => d.Title + ":" + d.Message)));
-            OpenMenu("Settings");
-            var vm = Phone.Shows<SettingsViewModel>();
-            _out.WriteLine("langs " + string.Join(",", vm.Languages?.Select(l => l.LanguageName + "=" + l.LanguageCode) ?? new string[0]));
-            _out.WriteLine("sel " + vm.SelectedLanguage + " / " + vm.SelectedLanguageType?.LanguageCode + " busy " + vm.IsBusy);
-            _out.WriteLine("dialogs " + string.Join("|", Forms.Dialogs.Select(d => d.Title + ":" + d.Message)));
-            var picker = Phone.Elements(Phone.Page).OfType<Picker>().Single();
-            _out.WriteLine("picker " + picker.SelectedIndex + " items " + picker.Items.Count);
-            Phone.Do(() => picker.SelectedIndex = 1);
-            Phone.Settle();
-            _out.WriteLine("page " + Phone.Page.GetType().Name + " dialogs " + string.Join("|", Forms.Dialogs.Select(d => d.Title + ":" + d.Message)));
-            _out.WriteLine("AppLanguage " + Settings.AppLanguage + " cfg " + App.ClientUiConfig.Language);
-            _out.WriteLine("menu " + string.Join(",", App.MainMenu.MenuItems.Select(m => m.Name)));
-            var home = Phone.ViewModel<HomeViewModel>();
-            _out.WriteLine("home " + home?.WelcomeText);
+
+            OpenMenu("Wellness");
+            var link = Phone.Shows<ExternalLinkViewModel>();
+            Assert.Equal(new[] { true, false }, Navigate(2).Select(_ => link.IsBusy));
+            OpenMenu("Benefits portal");
+            var portal = Phone.Shows<PageDisplayViewModel>();
+            Assert.Equal(new[] { true, true, true, true, false }, Navigate(5).Select(_ => portal.IsBusy));
         }
 
+        /// <summary>
+        /// Plays the web view's Navigated events of a page load that passes through some redirects.
+        /// </summary>
+        private static System.Collections.Generic.IEnumerable<int> Navigate(int times)
+        {
+            var web = Phone.Elements(Phone.Page).OfType<WebView>().Single();
+            for (var i = 0; i < times; i++)
+            {
+                Phone.Do(() => ((IWebViewController)web).SendNavigated(new WebNavigatedEventArgs(WebNavigationEvent.NewPage,
+                    web.Source, "https://portal.benefits.example/page" + i, WebNavigationResult.Success)));
+                yield return i;
+            }
+        }
+
+        private static void AssertDeepLink(string url, string path)
+        {
+            var uri = new Uri(url);
+            Assert.Equal("https://portal.benefits.example/sso", uri.GetLeftPart(UriPartial.Path));
+            var query = uri.Query.TrimStart('?').Split('&').Select(p => p.Split('=')).ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1]));
+            var identity = Encoding.UTF8.GetString(App.CryptoServiceManager.Decrypt(Encoding.ASCII.GetBytes(query["token"])));
+            Assert.Equal(App.ClientUiConfig.Tenant_RecordID + "|" + Settings.UserId + "|00000000-0000-4000-8000-000000010001", identity);
+            Assert.Equal("fr-ca", query["culture"]);
+            Assert.Equal("MobileDeepLinkWithPath|MobileRedirect|" + path, query["RelayState"]);
+            var web = Phone.Elements(Phone.Page).OfType<WebView>().Single();
+            Assert.Equal(url, ((UrlWebViewSource)web.Source).Url);
+        }
+
+        private static void SignInWithUserInfo(Action<Newtonsoft.Json.Linq.JObject> change)
+        {
+            Phone.Start();
+            Phone.RestartServer(data => change((Newtonsoft.Json.Linq.JObject)data["Employees"][0]["UserInfo"]));
+            Phone.SignIn("jsmith", "Welcome2024!");
+            Phone.Shows<HomeViewModel>();
+        }
+
+        private static UserInformationDTO StoredUserInfo()
+        {
+            return Phone.Await(Phone.Resolve<IUserInformationService>().GetUserInfo);
+        }
+
+        private static SettingsViewModel OpenSettings()
+        {
+            OpenMenu("Settings");
+            var settings = Phone.Shows<SettingsViewModel>();
+            Assert.True(Phone.WaitFor(() => !settings.IsBusy && settings.Languages != null));
+            Phone.Settle();
+            return settings;
+        }
+
+        private static Picker LanguagePicker() => Phone.Elements(Phone.Page).OfType<Picker>().Single();
+
+        /// <summary>
+        /// The switch on the row labelled with this text.
+        /// </summary>
+        private static Switch SwitchOf(string key)
+        {
+            var text = App.LocalizationService.Translate(key);
+            return Phone.Elements(Phone.Page).OfType<StackLayout>()
+                .Single(row => row.Children.OfType<Label>().Any(l => l.Text == text) && row.Children.OfType<Switch>().Any())
+                .Children.OfType<Switch>().Single();
+        }
+
+        /// <summary>
+        /// Opens the side menu of the page shown and taps the entry.
+        /// </summary>
         private static void OpenMenu(string name)
         {
             var page = (BaseContentPage)Phone.Page;

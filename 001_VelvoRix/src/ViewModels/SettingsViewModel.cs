@@ -78,13 +78,13 @@ namespace VelvoRix.ViewModels
             IBiometricPromptService biometricPromptService)
         {
             AuthentificationService = authentification;
-            // The load starts before ChangeLanguageCommand exists, so LoadData must not reach the
-            // selection setters until the constructor has finished.
-            LoadDataCommand.Execute(null);
 
             ChangeLanguageCommand = new Command(async () => { await ChangeLanguage(_selectedLanguage); });
             Navigator = navigator;
             Init(PageType.Settings);
+            // The load starts once ChangeLanguageCommand exists, as LoadData can reach the
+            // selection setters before its first await returns.
+            LoadDataCommand.Execute(null);
         }
 
         public override void TranslationChanged()
@@ -111,7 +111,7 @@ namespace VelvoRix.ViewModels
 
                 await AuthentificationService.RefreshAuthentificationData();
 
-                await LocalizationService.Initialize(language);
+                await LocalizationService.Initialize(App.ClientUiConfig.Language);
 
                 var page = AutofacConfig.GetConfiguredContainer().Resolve<IViewFactory>().Resolve<LoginViewModel>();
                 (page.BindingContext as LoginViewModel).AddAuthorizationHeaders();

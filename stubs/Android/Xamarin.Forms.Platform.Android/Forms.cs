@@ -91,11 +91,12 @@ namespace Xamarin.Forms
         }
 
         /// <summary>
-        /// Runs the main thread's loop until no work has run for the given quiet time.
+        /// Runs the main thread's loop until no work has run for the given quiet time (true), or the
+        /// timeout, if one is given, passes (false).
         /// </summary>
-        public static void RunUntilIdle(TimeSpan quiet)
+        public static bool RunUntilIdle(TimeSpan quiet, TimeSpan? timeout = null)
         {
-            MainLoop.Instance.Run(() => DateTime.UtcNow - MainLoop.Instance.LastWork >= quiet, Timeout.InfiniteTimeSpan);
+            return MainLoop.Instance.Run(() => DateTime.UtcNow - MainLoop.Instance.LastWork >= quiet, timeout ?? Timeout.InfiniteTimeSpan);
         }
     }
 

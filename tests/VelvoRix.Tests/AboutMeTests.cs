@@ -178,8 +178,7 @@ namespace VelvoRix.Tests
 
         private static AboutMeViewModel OpenAboutMe()
         {
-            var page = (BaseContentPage)Phone.Page;
-            var menu = ((SliderMenu)page.SlideMenu).FindByName<ListView>("MainMenuList");
+            var menu = Phone.Menu();
             var entry = menu.ItemsSource.Cast<MainMenuItem>().Single(i => i.PageType == PageType.AboutMe);
             Phone.Do(() => menu.SelectedItem = entry);
             var vm = Phone.Shows<AboutMeViewModel>();

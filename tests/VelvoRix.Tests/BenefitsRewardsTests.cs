@@ -206,10 +206,7 @@ namespace VelvoRix.Tests
         // Opens the side menu's entry for this page as a finger would and waits for its load.
         private static T Open<T>(PageType pageType, bool loaded = true) where T : LoadViewModel
         {
-            var page = (BaseContentPage)Phone.Page;
-            var menu = ((SliderMenu)page.SlideMenu).FindByName<ListView>("MainMenuList");
-            // The menu is filled when the page has appeared.
-            Assert.True(Phone.WaitFor(() => menu.ItemsSource != null));
+            var menu = Phone.Menu();
             var entry = menu.ItemsSource.Cast<MainMenuItem>().Single(i => i.PageType == pageType);
             Phone.Do(() => menu.SelectedItem = entry);
             var vm = Phone.Shows<T>();

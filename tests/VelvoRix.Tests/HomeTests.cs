@@ -167,8 +167,7 @@ namespace VelvoRix.Tests
 
         private static System.Collections.Generic.List<MainMenuItem> MenuList(BaseContentPage page)
         {
-            var list = ((SliderMenu)page.SlideMenu).FindByName<ListView>("MainMenuList");
-            return list.ItemsSource.Cast<MainMenuItem>().ToList();
+            return Phone.Menu().ItemsSource.Cast<MainMenuItem>().ToList();
         }
 
         /// <summary>
@@ -186,7 +185,7 @@ namespace VelvoRix.Tests
                     page.ShowMenu();
             });
             Assert.True(page.SlideMenu.IsShown);
-            var list = ((SliderMenu)page.SlideMenu).FindByName<ListView>("MainMenuList");
+            var list = Phone.Menu();
             var item = list.ItemsSource.Cast<MainMenuItem>().Single(m => m.Name == name || m.Name.StartsWith(name + " ("));
             Phone.Do(() => list.SelectedItem = item);
             Loaded();

@@ -188,6 +188,17 @@ namespace VelvoRix.Tests
             Do(((IButtonController)button).SendClicked);
         }
 
+        /// <summary>
+        /// The side menu's list on the page shown, once it holds the entries.
+        /// </summary>
+        public static ListView Menu()
+        {
+            var page = (BaseContentPage)Page;
+            var list = ((SliderMenu)page.SlideMenu).FindByName<ListView>("MainMenuList");
+            Assert.True(WaitFor(() => list.ItemsSource != null), "the side menu has no entries");
+            return list;
+        }
+
         public static void Type(Entry entry, string text)
         {
             Do(() => entry.Text = text);

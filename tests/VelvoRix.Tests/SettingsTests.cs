@@ -93,7 +93,7 @@ namespace VelvoRix.Tests
         {
             // Switched on in an earlier session: switching it off saves both flags.
             SignInWithUserInfo(info => { info["FingerprintEnabled"] = true; info["FingerprintPrompt"] = 1; });
-            var settings = OpenSettings();
+            OpenSettings();
             var fingerprint = SwitchOf(LocalizationKeys.VelvoRix_Settings_Fingerprint);
             Phone.Do(() => fingerprint.IsToggled = true);
             Phone.Do(() => fingerprint.IsToggled = false);
@@ -102,7 +102,7 @@ namespace VelvoRix.Tests
 
             // A device without fingerprints keeps the switch on the phone and calls no server.
             SignInWithUserInfo(info => info["_IsDeviceFingerprintCompatible"] = false);
-            settings = OpenSettings();
+            var settings = OpenSettings();
             fingerprint = SwitchOf(LocalizationKeys.VelvoRix_Settings_Fingerprint);
             Phone.Do(() => fingerprint.IsToggled = true);
             Assert.True(settings.FingerprintAuthenticationEnabled);
@@ -196,7 +196,7 @@ namespace VelvoRix.Tests
         {
             var page = (BaseContentPage)Phone.Page;
             Phone.Do(() => page.ShowMenu());
-            var list = ((SliderMenu)page.SlideMenu).FindByName<ListView>("MainMenuList");
+            var list = Phone.Menu();
             var item = list.ItemsSource.Cast<MainMenuItem>().Single(m => m.Name == name || m.Name.StartsWith(name + " ("));
             Phone.Do(() => list.SelectedItem = item);
         }

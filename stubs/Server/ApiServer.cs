@@ -121,6 +121,18 @@ namespace VelvoRix.Stubs.Server
             return server;
         }
 
+        private volatile bool _busy;
+        private DateTime _lastAnswer = DateTime.UtcNow;
+
+        /// <summary>
+        /// True when no request has been handled for the given time (whoever drives the device
+        /// waits on it).
+        /// </summary>
+        public bool IdleFor(TimeSpan time)
+        {
+            return !_busy && DateTime.UtcNow - _lastAnswer >= time;
+        }
+
         public void Stop()
         {
             _listener.Close();
@@ -140,12 +152,16 @@ namespace VelvoRix.Stubs.Server
             {
                 try
                 {
-                    Handle(_listener.GetContext());
+                    var context = _listener.GetContext();
+                    _busy = true;
+                    Handle(context);
                 }
                 catch (Exception)
                 {
                     // Stop() ends GetContext; a client that hangs up ends only its own request.
                 }
+                _lastAnswer = DateTime.UtcNow;
+                _busy = false;
             }
         }
 

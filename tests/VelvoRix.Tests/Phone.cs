@@ -97,7 +97,19 @@ namespace VelvoRix.Tests
         /// <summary>
         /// Runs the main thread until nothing has run for a moment.
         /// </summary>
-        public static void Settle() => Assert.True(Forms.RunUntilIdle(TimeSpan.FromMilliseconds(300), TimeSpan.FromMinutes(1)), "the app never settles");
+        public static void Settle()
+        {
+            var quiet = TimeSpan.FromMilliseconds(300);
+            var end = DateTime.UtcNow.AddMinutes(1);
+            while (true)
+            {
+                Assert.True(Forms.RunUntilIdle(quiet, TimeSpan.FromMinutes(1)), "the app never settles");
+                // A call to the server still under way, or just answered, is not settled yet.
+                if (Server.IdleFor(quiet) || DateTime.UtcNow > end)
+                    return;
+                Forms.RunLoop(() => false, TimeSpan.FromMilliseconds(50));
+            }
+        }
 
         public static bool WaitFor(Func<bool> condition) => Forms.RunLoop(condition, TimeSpan.FromSeconds(20));
 

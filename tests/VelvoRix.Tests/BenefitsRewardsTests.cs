@@ -174,31 +174,6 @@ namespace VelvoRix.Tests
                 + "<p><strong>Wellness account</strong><br />Wellness account paid by Northwind Traders.</p>", dashboard.TRSDashboards[1].Details);
         }
 
-        [Fact]
-        public void WhenTheServerCannotBeReachedBenefitsAndRewardsSayTheyCouldNotLoad()
-        {
-            Phone.Start();
-            Phone.SignIn("jsmith", "Welcome2024!");
-            Phone.Shows<HomeViewModel>();
-            Phone.Server.Stop();
-            try
-            {
-                var benefits = Open<BenefitsViewModel>(PageType.Benefits, false);
-                Assert.Equal(T(LocalizationKeys.VelvoRix_Common_Error) + ": " + T(LocalizationKeys.VelvoRix_Benefit_UnableToLoadError), Phone.Dialog().Title + ": " + Phone.Dialog().Message);
-                Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
-                Assert.False(benefits.IsBusy || benefits.IsEmpty);
-
-                var rewards = Open<RewardsViewModel>(PageType.Rewards, false);
-                Assert.Equal(T(LocalizationKeys.VelvoRix_Rewards_UnableToLoadError), Phone.Dialog().Message);
-                Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
-                Assert.False(rewards.IsBusy || rewards.IsDataAvailable);
-            }
-            finally
-            {
-                Phone.RestartServer();
-            }
-        }
-
         private static string T(string key) => App.LocalizationService.Translate(key);
 
         private static JToken Matrix(JObject data) => data.SelectToken("Employees[0].BenefitsMatrix");

@@ -122,6 +122,7 @@ namespace VelvoRix.Stubs.Server
         }
 
         private volatile bool _busy;
+        private volatile bool _stopped;
         private DateTime _lastAnswer = DateTime.UtcNow;
 
         /// <summary>
@@ -135,6 +136,7 @@ namespace VelvoRix.Stubs.Server
 
         public void Stop()
         {
+            _stopped = true;
             _listener.Close();
         }
 
@@ -148,7 +150,7 @@ namespace VelvoRix.Stubs.Server
 
         private void Listen()
         {
-            while (_listener.IsListening)
+            while (!_stopped)
             {
                 try
                 {

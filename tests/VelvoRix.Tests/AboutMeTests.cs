@@ -42,8 +42,8 @@ namespace VelvoRix.Tests
             Assert.Equal(new DateTime(2016, 3, 1), work.HireDate);
 
             // Dependants: the first is open; tapping Liam opens him, tapping Emma closes her.
-            Phone.Tap(T(LocalizationKeys.VelvoRix_AboutMe_Dependant_Header));
-            Assert.False(Label(T(LocalizationKeys.VelvoRix_AboutMe_Dependant_NA)).IsVisible);
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Dependant_Header));
+            Assert.False(Label(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Dependant_NA)).IsVisible);
             var emma = (PersonHeaderModel)vm.Dependants[0];
             var liam = vm.Dependants.OfType<PersonHeaderModel>().Single(d => d.PersonalDetails.FirstName == "Liam");
             Assert.Equal("Spouse|Married", emma.Person.Relationship + "|" + emma.Person.PersonalDetails.DepandantMaritalStatus);
@@ -58,16 +58,16 @@ namespace VelvoRix.Tests
             Assert.Equal("Emma Smith [60%], Liam Smith [40%]", line.Person.PersonalDetails.PrimeryBeneficiary);
 
             // Preferences as stored: home mail, home e-mail, work phone.
-            Phone.Tap(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Header));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Mail_Home), vm.EmployeeMailPreference);
-            Assert.Equal(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Contact_Work) + " 416-555-0100", vm.EmployeeContactPreference);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Edit));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Header));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Mail_Home), vm.EmployeeMailPreference);
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Contact_Work) + " 416-555-0100", vm.EmployeeContactPreference);
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Edit));
             TapOption(vm.PostalWorkMailCommand);
             TapOption(vm.HomePhoneCommand);
             var postal = Phone.Elements(Phone.Page).OfType<Switch>().Single(s => s.IsEnabled && s.GetValue(Switch.IsToggledProperty) is bool b && !b
-                && ((StackLayout)s.Parent).Children.OfType<Label>().First().Text == T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Mail));
+                && ((StackLayout)s.Parent).Children.OfType<Label>().First().Text == Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Mail));
             Phone.Do(() => postal.IsToggled = true);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_SavePreferences));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_SavePreferences));
             Assert.False(vm.IsPageInEditMode);
 
             var stored = Stored();
@@ -79,10 +79,10 @@ namespace VelvoRix.Tests
             Phone.Do(() => Phone.Page.Navigation.PopAsync());
             Phone.Shows<HomeViewModel>();
             vm = OpenAboutMe();
-            Phone.Tap(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Header));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Mail_Work), vm.EmployeeMailPreference);
-            Assert.Equal(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Contact_Home) + " 416-555-0142", vm.EmployeeContactPreference);
-            Assert.Equal(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Email_Home) + " john.smith@mail.example", vm.EmployeeEmailPreference);
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Header));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Mail_Work), vm.EmployeeMailPreference);
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Contact_Home) + " 416-555-0142", vm.EmployeeContactPreference);
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Email_Home) + " john.smith@mail.example", vm.EmployeeEmailPreference);
             Assert.True(vm.PostalAddressChecked);
             Assert.Empty(Forms.Dialogs);
         }
@@ -102,10 +102,10 @@ namespace VelvoRix.Tests
 
             Assert.Empty(vm.Dependants);
             Assert.True(vm.IsDependantsListEmpty);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_AboutMe_Dependant_Header));
-            Assert.True(Label(T(LocalizationKeys.VelvoRix_AboutMe_Dependant_NA)).IsVisible);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_AboutMe_Beneficiary_Header));
-            Assert.True(Label(T(LocalizationKeys.VelvoRix_AboutMe_Beneficiary_NA)).IsVisible);
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Dependant_Header));
+            Assert.True(Label(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Dependant_NA)).IsVisible);
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Beneficiary_Header));
+            Assert.True(Label(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Beneficiary_NA)).IsVisible);
             Assert.False(vm.IsBeneficiaryAllocationListEmpty);
             Assert.NotEmpty(vm.PersonalItemsList);
             Assert.Empty(Forms.Dialogs);
@@ -130,22 +130,22 @@ namespace VelvoRix.Tests
             var vm = OpenAboutMe();
 
             var buttons = Phone.Elements(Phone.Page).OfType<Button>().ToList();
-            Assert.False(buttons.Single(b => b.Text == T(LocalizationKeys.VelvoRix_AboutMe_Beneficiary_Header)).IsVisible);
-            Assert.False(buttons.Single(b => b.Text == T(LocalizationKeys.VelvoRix_AboutMe_BeneficiaryAllocation_Header)).IsVisible);
+            Assert.False(buttons.Single(b => b.Text == Phone.T(LocalizationKeys.VelvoRix_AboutMe_Beneficiary_Header)).IsVisible);
+            Assert.False(buttons.Single(b => b.Text == Phone.T(LocalizationKeys.VelvoRix_AboutMe_BeneficiaryAllocation_Header)).IsVisible);
             var workHeader = vm.PersonalItemsList.OfType<PersonalItem>().Single(p => p.Type == "Work");
             Assert.False(Cell("PersonalDetailsList", workHeader).View.IsVisible);
             var contactHeader = vm.PersonalItemsList.OfType<PersonalItem>().Single(p => p.Type == "Contact");
             TapRow("PersonalDetailsList", contactHeader);
-            var shown = Texts(Cell("PersonalDetailsList", contactHeader.Item));
+            var shown = Phone.Texts(Cell("PersonalDetailsList", contactHeader.Item));
             Assert.Contains("416-555-0100", shown);
             Assert.DoesNotContain("416-555-0142", shown);
-            Assert.DoesNotContain("Male", Texts(Cell("PersonalDetailsList", vm.PersonalItemsList[1])));
-            var emma = Texts(Cell("DependantsList", vm.Dependants[1]));
+            Assert.DoesNotContain("Male", Phone.Texts(Cell("PersonalDetailsList", vm.PersonalItemsList[1])));
+            var emma = Phone.Texts(Cell("DependantsList", vm.Dependants[1]));
             Assert.Contains("Spouse", emma);
             Assert.DoesNotContain(new DateTime(1987, 8, 23).ToString("d"), emma);
 
             // With the personal phone hidden, a stored home phone preference shows no choice.
-            Phone.Tap(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Header));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Header));
             Assert.True(vm.ShowPhone);
             Assert.False(vm.IsHomePhoneChecked || vm.IsWorkPhoneChecked);
             Assert.Null(vm.EmployeeContactPreference);
@@ -158,29 +158,25 @@ namespace VelvoRix.Tests
             Phone.SignIn("jsmith", "Welcome2024!");
             Phone.Shows<HomeViewModel>();
             var vm = OpenAboutMe();
-            Phone.Tap(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Header));
-            Phone.Tap(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Edit));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Header));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Edit));
 
             TapOption(vm.HomeEmailCommand);
             Assert.True(vm.IsHomeEmailChecked);
             TapOption(vm.WorkEmailCommand);
             Assert.False(vm.IsHomeEmailChecked);
             Assert.True(vm.IsWorkEmailChecked);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Close));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Close));
 
             Assert.False(vm.IsPageInEditMode);
             Assert.True(vm.IsHomeEmailChecked);
-            Assert.Equal(T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Email_Home) + " john.smith@mail.example", vm.EmployeeEmailPreference);
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Email_Home) + " john.smith@mail.example", vm.EmployeeEmailPreference);
             Assert.True((bool)Stored()["HomeEmailPreferred"]);
         }
 
-        private static string T(string key) => App.LocalizationService.Translate(key);
-
         private static AboutMeViewModel OpenAboutMe()
         {
-            var menu = Phone.Menu();
-            var entry = menu.ItemsSource.Cast<MainMenuItem>().Single(i => i.PageType == PageType.AboutMe);
-            Phone.Do(() => menu.SelectedItem = entry);
+            Phone.OpenMenu(PageType.AboutMe);
             var vm = Phone.Shows<AboutMeViewModel>();
             Assert.True(Phone.WaitFor(() => !vm.IsBusy));
             Phone.Settle();
@@ -193,10 +189,6 @@ namespace VelvoRix.Tests
             var items = ((ITemplatedItemsView<Cell>)tabs.FindByName<ListView>(list)).TemplatedItems;
             return (ViewCell)items[items.GetGlobalIndexOfItem(item)];
         }
-
-        private static string[] Texts(ViewCell cell) => Phone.Elements(cell.View).OfType<Label>().Where(l => Shown(l, cell.View)).Select(l => l.Text).ToArray();
-
-        private static bool Shown(Element e, Element root) => e == root || (!(e is VisualElement v) || v.IsVisible) && Shown(e.Parent, root);
 
         // Taps the row of this item in the list as a finger would.
         private static void TapRow(string list, object item)

@@ -29,24 +29,24 @@ namespace VelvoRix.Tests
             TapRow("BenefitsList", benefits.BenefitsList[3]);
             Assert.Equal(new[] { "Basic life", "Long term disability" }, benefits.BenefitsList.Skip(4).Select(b => b.Title));
             var medical = benefits.BenefitsList[1];
-            Assert.Equal(new[] { "Medical", "Family", T(LocalizationKeys.VelvoRix_Benefit_CompanyFunded), "$127.50", T(LocalizationKeys.VelvoRix_Benefit_YouPay), "$42.50",
-                T(LocalizationKeys.VelvoRix_Benefit_CostOfBenefit), "$170.00" }, Texts(RowCell("BenefitsList", medical)));
+            Assert.Equal(new[] { "Medical", "Family", Phone.T(LocalizationKeys.VelvoRix_Benefit_CompanyFunded), "$127.50", Phone.T(LocalizationKeys.VelvoRix_Benefit_YouPay), "$42.50",
+                Phone.T(LocalizationKeys.VelvoRix_Benefit_CostOfBenefit), "$170.00" }, Phone.Texts(RowCell("BenefitsList", medical)));
             Assert.Equal(new[] { 42.5, 127.5 }, medical.ChartBenefitsData.Select(c => c.ItemValue));
             Assert.Same(BenefitsViewModel.CustomChartPalette, medical.ChartPalette);
             var life = benefits.BenefitsList[4];
-            Assert.Equal(new[] { "Basic life", "2x salary", "$144,000.00" }, Texts(RowCell("BenefitsList", life)).Take(3));
+            Assert.Equal(new[] { "Basic life", "2x salary", "$144,000.00" }, Phone.Texts(RowCell("BenefitsList", life)).Take(3));
 
             // Basic life's popup lists its beneficiaries, Medical's its covered dependants.
             TapRow("BenefitsList", life);
             Assert.True(benefits.IsPopupOpen);
-            Assert.Equal(new[] { T(LocalizationKeys.VelvoRix_Benefit_PrimaryBeneficiaries), "Emma Smith|60%", "Liam Smith|40%",
-                T(LocalizationKeys.VelvoRix_Benefit_ContingentBeneficiaries), "Estate of John Smith|100%" }, Allocations());
+            Assert.Equal(new[] { Phone.T(LocalizationKeys.VelvoRix_Benefit_PrimaryBeneficiaries), "Emma Smith|60%", "Liam Smith|40%",
+                Phone.T(LocalizationKeys.VelvoRix_Benefit_ContingentBeneficiaries), "Estate of John Smith|100%" }, Allocations());
             Assert.Equal(2 * 44 + 3 * 70, benefits.DynamicAllocationListHeight);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.False(benefits.IsPopupOpen);
             TapRow("BenefitsList", medical);
-            Assert.Equal(new[] { T(LocalizationKeys.VelvoRix_Benefit_Dependants), "Emma Smith", "Liam Smith" }, Allocations());
-            Phone.Tap(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Assert.Equal(new[] { Phone.T(LocalizationKeys.VelvoRix_Benefit_Dependants), "Emma Smith", "Liam Smith" }, Allocations());
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             TapRow("BenefitsList", benefits.BenefitsList[5]);
             Assert.False(benefits.IsPopupOpen);
 
@@ -65,7 +65,7 @@ namespace VelvoRix.Tests
             Assert.Equal(3, rewards.Rewards.Count);
 
             // The dashboard: one open tile per tab group; a tap closes it, another opens it.
-            Phone.Tap(T(LocalizationKeys.VelvoRix_Rewards_Dashboard));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_Rewards_Dashboard));
             var dashboard = Phone.Shows<TRSDashboardViewModel>();
             Assert.True(Phone.WaitFor(() => !dashboard.IsBusy));
             Assert.Equal(new[] { "Cash compensation|Cash compensation you received this year.|True", "Benefits|Benefits you received this year.|True",
@@ -73,7 +73,7 @@ namespace VelvoRix.Tests
             var tile = dashboard.TRSDashboards[1];
             TapRow("SpendingList", tile);
             Assert.False(tile.IsExpanded);
-            Assert.Equal(new[] { "Benefits" }, Texts(RowCell("SpendingList", tile)));
+            Assert.Equal(new[] { "Benefits" }, Phone.Texts(RowCell("SpendingList", tile)));
             TapRow("SpendingList", tile);
             Assert.True(tile.IsExpanded);
             Assert.Empty(Forms.Dialogs);
@@ -96,7 +96,7 @@ namespace VelvoRix.Tests
             Assert.True(vm.IsEmpty);
             Assert.Empty(vm.BenefitsList);
             Assert.False(Phone.Page.FindByName<ListView>("BenefitsList").IsVisible);
-            Assert.True(Phone.Elements(Phone.Page).OfType<Label>().Single(l => l.Text == T(LocalizationKeys.VelvoRix_Benefit_NA) && l.Parent is Grid).IsVisible);
+            Assert.True(Phone.Elements(Phone.Page).OfType<Label>().Single(l => l.Text == Phone.T(LocalizationKeys.VelvoRix_Benefit_NA) && l.Parent is Grid).IsVisible);
             Assert.Empty(Forms.Dialogs);
         }
 
@@ -139,7 +139,7 @@ namespace VelvoRix.Tests
             // Allocated with nobody named: the popup opens on its not-available text.
             TapRow("BenefitsList", ltd);
             Assert.True(vm.IsPopupOpen && vm.AreBenefitsAndDependantsEmpty);
-            Assert.True(Phone.Elements(Phone.Page).OfType<Label>().Single(l => l.Text == T(LocalizationKeys.VelvoRix_Benefit_NA) && !(l.Parent is Grid)).IsVisible);
+            Assert.True(Phone.Elements(Phone.Page).OfType<Label>().Single(l => l.Text == Phone.T(LocalizationKeys.VelvoRix_Benefit_NA) && !(l.Parent is Grid)).IsVisible);
             Assert.Equal(0, vm.DynamicAllocationListHeight);
         }
 
@@ -166,7 +166,7 @@ namespace VelvoRix.Tests
             Assert.Equal("", pie.OutsideLabelFormat);
 
             // The "other" tab with neither header nor footer is described by its components.
-            Phone.Tap(T(LocalizationKeys.VelvoRix_Rewards_Dashboard));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_Rewards_Dashboard));
             var dashboard = Phone.Shows<TRSDashboardViewModel>();
             Assert.True(Phone.WaitFor(() => !dashboard.IsBusy));
             Assert.Equal(new[] { "Cash compensation", "Other rewards" }, dashboard.TRSDashboards.Select(d => d.Name));
@@ -174,16 +174,37 @@ namespace VelvoRix.Tests
                 + "<p><strong>Wellness account</strong><br />Wellness account paid by Northwind Traders.</p>", dashboard.TRSDashboards[1].Details);
         }
 
-        private static string T(string key) => App.LocalizationService.Translate(key);
+        [Fact]
+        public void WhenTheServerCannotBeReachedBenefitsAndRewardsSayTheyCouldNotLoad()
+        {
+            Phone.Start();
+            Phone.SignIn("jsmith", "Welcome2024!");
+            Phone.Shows<HomeViewModel>();
+            Phone.Server.Stop();
+            try
+            {
+                var benefits = Open<BenefitsViewModel>(PageType.Benefits, false);
+                Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_Common_Error) + ": " + Phone.T(LocalizationKeys.VelvoRix_Benefit_UnableToLoadError), Phone.Dialog().Title + ": " + Phone.Dialog().Message);
+                Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
+                Assert.False(benefits.IsBusy || benefits.IsEmpty);
+
+                var rewards = Open<RewardsViewModel>(PageType.Rewards, false);
+                Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_Rewards_UnableToLoadError), Phone.Dialog().Message);
+                Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
+                Assert.False(rewards.IsBusy || rewards.IsDataAvailable);
+            }
+            finally
+            {
+                Phone.RestartServer();
+            }
+        }
 
         private static JToken Matrix(JObject data) => data.SelectToken("Employees[0].BenefitsMatrix");
 
         // Opens the side menu's entry for this page as a finger would and waits for its load.
         private static T Open<T>(PageType pageType, bool loaded = true) where T : LoadViewModel
         {
-            var menu = Phone.Menu();
-            var entry = menu.ItemsSource.Cast<MainMenuItem>().Single(i => i.PageType == pageType);
-            Phone.Do(() => menu.SelectedItem = entry);
+            Phone.OpenMenu(pageType);
             var vm = Phone.Shows<T>();
             if (loaded)
             {
@@ -206,17 +227,12 @@ namespace VelvoRix.Tests
             Phone.Do(() => view.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(view));
         }
 
-        // The texts shown in a row.
-        private static string[] Texts(ViewCell cell) => Phone.Elements(cell.View).OfType<Label>().Where(l => Shown(l, cell.View)).Select(l => l.Text).ToArray();
-
-        private static bool Shown(Element e, Element root) => e == root || (!(e is VisualElement v) || v.IsVisible) && Shown(e.Parent, root);
-
         // The rows of the allocations popup, a row's texts joined by "|".
         private static IEnumerable<string> Allocations()
         {
             var list = Phone.Elements(Phone.Page).OfType<AllocationsListView>().Single();
             var cells = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
-            return Enumerable.Range(0, cells.Count).Select(i => string.Join("|", Texts((ViewCell)cells[i])));
+            return Enumerable.Range(0, cells.Count).Select(i => string.Join("|", Phone.Texts((ViewCell)cells[i])));
         }
     }
 }

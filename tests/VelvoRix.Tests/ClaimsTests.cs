@@ -27,8 +27,6 @@ namespace VelvoRix.Tests
             return Phone.Shows<T>();
         }
 
-        private static string Text(string key) => Phone.Resolve<ILocalizationService>().Translate(key);
-
         private static List<ClaimData> Rows(ClaimsSummaryViewModel vm) => vm.GroupedClaimSummeries.SelectMany(g => g).ToList();
 
         private static List<EmployeeClaimRecordDTO> Stored()
@@ -55,8 +53,8 @@ namespace VelvoRix.Tests
         private static SubmitClaimViewModel ClaimForm()
         {
             var vm = Phone.Shows<SubmitClaimViewModel>();
-            Assert.Equal(Text(LocalizationKeys.VelvoRix_ClaimSubmit_InformationPopup), Phone.Dialog().Message);
-            Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_InformationPopup), Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.True(Phone.WaitFor(() => vm.SubmitClaimData != null && !vm.IsBusy && !vm.IsDataLoading));
             Phone.Settle();
             return vm;
@@ -65,7 +63,7 @@ namespace VelvoRix.Tests
         private static SubmitClaimViewModel NewClaim()
         {
             OpenClaims();
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_PageName_ClaimSubmit));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_PageName_ClaimSubmit));
             return ClaimForm();
         }
 
@@ -82,14 +80,14 @@ namespace VelvoRix.Tests
         // The form's entries in order: reason, amount, receipt number, breakdown name, breakdown amount.
         private static Entry ReceiptNumberEntry => Phone.Elements(Phone.Page).OfType<Entry>().ElementAt(2);
 
-        private static Button SubmitButton => Phone.Elements(Phone.Page).OfType<Button>().Single(b => b.Text == Text(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+        private static Button SubmitButton => Phone.Elements(Phone.Page).OfType<Button>().Single(b => b.Text == Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
 
         private static void Attach(byte[] photo, string action)
         {
             File.WriteAllBytes(Path.Combine(Forms.DeviceFolder, "photo.jpg"), photo);
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Attachment));
-            Assert.Equal(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Options), Phone.Dialog().Title);
-            Phone.Answer(Text(action));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Attachment));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Options), Phone.Dialog().Title);
+            Phone.Answer(Phone.T(action));
         }
 
         [Fact]
@@ -104,18 +102,18 @@ namespace VelvoRix.Tests
             Phone.Do(() => Phone.Page.FindByName<DatePicker>("NullablePicker").Date = new DateTime(2024, 6, 3));
             Phone.Type(ReceiptNumberEntry, "R-2001");
             Phone.Do(() => Phone.Elements(Phone.Page).OfType<Editor>().Single().Text = "Cleaning and x-ray");
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownNewItem));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownNewItem));
             var entries = Phone.Elements(Phone.Page).OfType<Entry>().ToList();
             Phone.Type(entries[3], "X-ray");
             Phone.Type(entries[4], "45.50");
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownSave));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownSave));
             Assert.Equal("45.5", AmountEntry.Text);
             Attach(Photo, LocalizationKeys.VelvoRix_ClaimSubmit_PickPhoto);
             Assert.Single(vm.Attachments);
 
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
-            Assert.Equal(Text(LocalizationKeys.VelvoRix_ClaimSubmit_SubmitSuccess), Phone.Dialog().Message);
-            Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_SubmitSuccess), Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
 
             var summary = Phone.Shows<ClaimsSummaryViewModel>();
             Assert.True(Phone.WaitFor(() => !summary.IsBusy && Rows(summary).Any(c => c.ClaimNumber == 1005)));
@@ -155,7 +153,7 @@ namespace VelvoRix.Tests
             Assert.Equal(new[] { "Canadian dollar 60.00", "Canadian dollar 150.00" }, vm.SelectedClaim.Breakdowns.Select(b => b.AmountString));
             Assert.Equal(60, vm.SelectedClaim.BreakDownHeightRequest);
             Assert.Equal("receipt_0901.jpg", vm.SelectedClaim.Attachments.Single().Name);
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.False(vm.IsPopupOpen);
 
             Phone.Do(() => years.SelectedIndex = 0);
@@ -175,7 +173,7 @@ namespace VelvoRix.Tests
             var summary = OpenClaims();
             var count = Stored().Count;
             TapRow(Rows(summary).Single(c => c.ClaimNumber == 1003));
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_AboutMe_Preferences_Edit));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Edit));
             var vm = ClaimForm();
             Assert.True(Phone.WaitFor(() => vm.IsPageInEditMode && !vm.IsDataLoading && vm.SubmitClaimData.SelectedClaimNature == "Vision care"));
             Phone.Settle();
@@ -185,8 +183,8 @@ namespace VelvoRix.Tests
 
             Phone.Type(AmountEntry, "95.25");
             Pick("Bay Street Vision Centre");
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
-            Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Phone.Shows<ClaimsSummaryViewModel>();
 
             var stored = Stored();
@@ -209,7 +207,7 @@ namespace VelvoRix.Tests
             Phone.Type(ReceiptNumberEntry, "R-3001");
             Assert.True(string.IsNullOrEmpty(AmountEntry.Text));
             Assert.False(SubmitButton.IsEnabled);
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
             Assert.Empty(Forms.Dialogs);
             Assert.Equal(count, Stored().Count);
 
@@ -226,8 +224,8 @@ namespace VelvoRix.Tests
             var vm = NewClaim();
             Assert.Equal(2097152, vm.SubmitClaimData.AttachmentMaxFileSize);
             Attach(new byte[1600000], LocalizationKeys.VelvoRix_ClaimSubmit_TakePhoto);
-            Assert.Equal(Text(LocalizationKeys.VelvoRix_ClaimSubmit_MaxFileSizeError) + " 2 MB", Phone.Dialog().Message);
-            Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_MaxFileSizeError) + " 2 MB", Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.Empty(vm.Attachments);
 
             Attach(Photo, LocalizationKeys.VelvoRix_ClaimSubmit_TakePhoto);
@@ -261,13 +259,13 @@ namespace VelvoRix.Tests
             Assert.Equal(new[] { "Dental care", "Vision care" }, hsa.Benefits.Select(b => b.Name));
             var claimants = new[] { LocalizationKeys.VelvoRix_FSAStatement_ClaimantType_Employee, LocalizationKeys.VelvoRix_FSAStatement_ClaimantType_Spouse,
                 LocalizationKeys.VelvoRix_FSAStatement_ClaimantType_DomesticPartner, LocalizationKeys.VelvoRix_FSAStatement_ClaimantType_Child };
-            Assert.Equal(string.Join(", ", claimants.Select(Text)), dental.ClaimantType);
+            Assert.Equal(string.Join(", ", claimants.Select(Phone.T)), dental.ClaimantType);
             Assert.Equal(("Cleanings, fillings and orthodontics.", "Up to the available balance"), (dental.Description, dental.Limit));
             // The first benefit starts expanded (200) and the second collapsed (44): 244 is over 200, so 245.
             Assert.Equal(245, vm.BenefitsPopupDynamicHeight);
             Phone.Do(() => dental.ExpandBenefitCommand.Execute(null));
             Assert.Equal(88, vm.BenefitsPopupDynamicHeight);
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.False(vm.IsPopupOpen);
         }
     }

@@ -20,8 +20,6 @@ namespace VelvoRix.Tests
     {
         private static readonly byte[] Photo = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 4, 0xFF, 0xD9 };
 
-        private static string T(string key) => App.LocalizationService.Translate(key);
-
         private static CorrespondenceDocumentsViewModel OpenDocuments()
         {
             Phone.Start();
@@ -39,7 +37,7 @@ namespace VelvoRix.Tests
         /// </summary>
         private static AddDocumentViewModel OpenAddDocument(string name, string description)
         {
-            Phone.Tap(T(LocalizationKeys.VelvoRix_PageName_AddDocument));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_PageName_AddDocument));
             var add = Phone.Shows<AddDocumentViewModel>();
             Assert.True(Phone.WaitFor(() => !add.IsBusy));
             Phone.Type(Phone.Elements(Phone.Page).OfType<Entry>().Single(), name);
@@ -54,9 +52,9 @@ namespace VelvoRix.Tests
         {
             var path = Path.Combine(Forms.DeviceFolder, "photo.jpg");
             File.WriteAllBytes(path, photo);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_ClaimSubmit_Attachment));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Attachment));
             Assert.True(Phone.Dialog().IsActionSheet);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_ClaimSubmit_PickPhoto));
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_PickPhoto));
             File.Delete(path);
         }
 
@@ -66,7 +64,7 @@ namespace VelvoRix.Tests
         }
 
         private static Button SubmitButton => Phone.Elements(Phone.Page).OfType<Button>()
-            .Single(b => b.Text == T(LocalizationKeys.VelvoRix_Documents_Submit));
+            .Single(b => b.Text == Phone.T(LocalizationKeys.VelvoRix_Documents_Submit));
 
         private static string[] StoredNames()
         {
@@ -100,9 +98,9 @@ namespace VelvoRix.Tests
             Assert.Equal("Medical receipt", add.Data.SelectedCorrespondenceTypeName);
             Assert.Equal("2 MB", add.Data.AllowedSize);
             PickPhoto(Photo);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_Documents_Submit));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_Document_SubmitSuccess), Phone.Dialog().Message);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_Documents_Submit));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_Document_SubmitSuccess), Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
 
             vm = Phone.Shows<CorrespondenceDocumentsViewModel>();
             Assert.True(Phone.WaitFor(() => !vm.IsBusy));
@@ -119,8 +117,8 @@ namespace VelvoRix.Tests
             var eye = Assert.Single(vm.CorrespondenceDocuments);
 
             Phone.Do(() => eye.DeleteCommand.Execute(null));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_Document_AreYouSureDelete), Phone.Dialog().Message);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Yes));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_Document_AreYouSureDelete), Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Yes));
             Assert.Empty(vm.CorrespondenceDocuments);
             Assert.Equal(new[] { "Dental receipt", "Benefits confirmation" }, StoredNames());
         }
@@ -135,7 +133,7 @@ namespace VelvoRix.Tests
 
             Phone.Type(Phone.Elements(Phone.Page).OfType<Entry>().Single(), "   ");
             Assert.False(SubmitButton.IsEnabled);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_Documents_Submit));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_Documents_Submit));
             Assert.Empty(Forms.Dialogs);
             Phone.Type(Phone.Elements(Phone.Page).OfType<Entry>().Single(), "Eye exam");
             Phone.Do(() => Phone.Elements(Phone.Page).OfType<Editor>().Single().Text = "");
@@ -143,8 +141,8 @@ namespace VelvoRix.Tests
 
             // A description longer than 128 characters is cut to 128 with a message.
             Phone.Do(() => Phone.Elements(Phone.Page).OfType<Editor>().Single().Text = new string('x', 130));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_Documents_MaxLength_Error), Phone.Dialog().Message);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_Documents_MaxLength_Error), Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.Equal(128, add.Data.DocumentDescription.Length);
             Assert.True(SubmitButton.IsEnabled);
 
@@ -168,16 +166,16 @@ namespace VelvoRix.Tests
             // Medical receipt allows 2 MB; the photo's data is larger once encoded.
             PickPhoto(new byte[1600000]);
             var dialog = Phone.Dialog();
-            Assert.Equal((T(LocalizationKeys.VelvoRix_Common_Error), T(LocalizationKeys.VelvoRix_Document_MaxFileSizeError) + " 2 MB"), (dialog.Title, dialog.Message));
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Assert.Equal((Phone.T(LocalizationKeys.VelvoRix_Common_Error), Phone.T(LocalizationKeys.VelvoRix_Document_MaxFileSizeError) + " 2 MB"), (dialog.Title, dialog.Message));
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.Empty(add.Attachments);
 
             // Tax forms take pdf files only.
             SelectType("Tax form");
             Assert.Equal((".pdf", "1 MB"), (add.Data.AllowedTypes, add.Data.AllowedSize));
             PickPhoto(Photo);
-            Assert.Equal(T(LocalizationKeys.VelvoRix_Document_NotAllowedFileExtensionError) + ".pdf", Phone.Dialog().Message);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_Document_NotAllowedFileExtensionError) + ".pdf", Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.Empty(add.Attachments);
             Assert.False(SubmitButton.IsEnabled);
 
@@ -208,7 +206,7 @@ namespace VelvoRix.Tests
             Assert.Empty(Forms.Dialogs);
 
             Phone.Do(() => vm.CorrespondenceDocuments[0].DeleteCommand.Execute(null));
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_No));
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_No));
             Assert.Equal(2, vm.CorrespondenceDocuments.Count);
             Assert.Equal(new[] { "Dental receipt", "Benefits confirmation" }, StoredNames());
         }

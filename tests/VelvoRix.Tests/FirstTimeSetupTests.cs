@@ -18,14 +18,12 @@ namespace VelvoRix.Tests
     {
         private static readonly string[] Answers = { "Luna", "Vancouver", "Mimi", "Wong", "Toyota" };
 
-        private static string T(string key) => App.LocalizationService.Translate(key);
-
         private static SecurityQuestionsViewModel OpenSecurityQuestions()
         {
             Phone.Start();
             Phone.SignIn("mchen", "FirstLogin1");
             Phone.Shows<PrivacyPolicyViewModel>();
-            Phone.Tap(T(LocalizationKeys.VelvoRix_PrivacyPolicy_Accept));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_PrivacyPolicy_Accept));
             return Phone.Shows<SecurityQuestionsViewModel>();
         }
 
@@ -43,7 +41,7 @@ namespace VelvoRix.Tests
                 Phone.Do(() => picker.SelectedIndex = 0);
                 Phone.Type(entries[i], answers[i]);
             }
-            Phone.Tap(T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecurityQuestions_Save));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecurityQuestions_Save));
         }
 
         private static void SavePassword(string password, string confirmation)
@@ -51,7 +49,7 @@ namespace VelvoRix.Tests
             var entries = Phone.Elements(Phone.Page).OfType<Entry>().ToList();
             Phone.Type(entries[0], password);
             Phone.Type(entries[1], confirmation);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_FirstTimeLogin_ChangePassword_Save));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_ChangePassword_Save));
         }
 
         /// <summary>
@@ -76,12 +74,10 @@ namespace VelvoRix.Tests
             Assert.Contains("Cookie notice", Phone.Shows<CookieNoticeViewModel>().CookieContent);
             Back();
             TapGesture(settings.CookieAcceptedCommand);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecuritySettings_Next));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecuritySettings_Next));
         }
 
         private static void Back() => Phone.Do(() => Application.Current.MainPage.SendBackButtonPressed());
-
-        private static DTO.UserInformationDTO StoredUserInfo() => Phone.Await(Phone.Resolve<IUserInformationService>().GetUserInfo);
 
         private static void SignOutAndIn(string user, string password)
         {
@@ -97,29 +93,29 @@ namespace VelvoRix.Tests
             SaveAnswers(Answers);
             var password = Phone.Shows<ChangePasswordViewModel>();
             SavePassword("Sunrise#2024", "Sunrise#2025");
-            Assert.Equal(T(LocalizationKeys.VelvoRix_FirstTimeLogin_ChangePassword_ErrorMessage), password.ErrorMessage);
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_ChangePassword_ErrorMessage), password.ErrorMessage);
             SavePassword("Sunrise#2024", "Sunrise#2024");
 
             Phone.Shows<ChangePasswordSuccessViewModel>();
-            Phone.Tap(T(LocalizationKeys.VelvoRix_FirstTimeLogin_ChangePasswordSuccess_Start));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_ChangePasswordSuccess_Start));
             var settings = Phone.Shows<SecuritySettingsViewModel>();
             TapGesture(settings.TermsAcceptedCommand);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecuritySettings_Next));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecuritySettings_Error), Phone.Dialog().Message);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecuritySettings_Next));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecuritySettings_Error), Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             AcceptTermsAndCookieNotice(settings);
 
             var benefits = Phone.Shows<EmployeeBenefitsViewModel>();
             Assert.True(benefits.PrefferedEmailChecked);
             var postal = Phone.Elements(Phone.Page).OfType<Switch>().ToList()[1];
             Phone.Do(() => postal.IsToggled = true);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_FirstTimeLogin_EmployeeBenefits_Continue));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_EmployeeBenefits_Continue));
             Phone.Shows<BiometricPromptViewModel>();
-            Phone.Tap(T(LocalizationKeys.VelvoRix_FingerprintPrompt_RemindLaterButton));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_FingerprintPrompt_RemindLaterButton));
             Phone.Shows<HomeViewModel>();
             Assert.Single(Application.Current.MainPage.Navigation.NavigationStack);
 
-            var stored = StoredUserInfo();
+            var stored = Phone.StoredUserInfo();
             Assert.True(stored.ProfileCompleted && stored.TermsAccepted && stored.CookieNoticeAccepted && stored.MarketingPreferenceCompleted);
             Assert.Equal(2, stored.FingerprintPrompt);
             var preferences = Phone.Await(Phone.Resolve<IEmployeeBenefitsService>().GetEmployeeContactPreferences);
@@ -132,10 +128,10 @@ namespace VelvoRix.Tests
             // Reminded later, the prompt comes back on the next sign-in; accepted, it does not.
             SignOutAndIn("mchen", "Sunrise#2024");
             Phone.Shows<BiometricPromptViewModel>();
-            Phone.Tap(T(LocalizationKeys.VelvoRix_FingerprintPrompt_YesButton));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_FingerprintPrompt_YesButton));
             Phone.Shows<HomeViewModel>();
             Assert.True(Settings.FingerprintAuthenticationEnabled);
-            stored = StoredUserInfo();
+            stored = Phone.StoredUserInfo();
             Assert.True(stored.FingerprintPrompt == 1 && stored.FingerprintEnabled == true);
             SignOutAndIn("mchen", "Sunrise#2024");
             Phone.Shows<HomeViewModel>();
@@ -147,15 +143,15 @@ namespace VelvoRix.Tests
             var vm = OpenSecurityQuestions();
 
             SaveAnswers("Luna", "Vancouver", "", "Wong", "Toyota");
-            Assert.Equal(T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecurityQuestions_Required), vm.ErrorMessage);
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecurityQuestions_Required), vm.ErrorMessage);
             Assert.True(vm.IsSecurityAnswerValid);
 
             SaveAnswers("Luna", "blue", "Blue", "BLUE", "Toyota");
-            Assert.Equal(T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecurityQuestions_AnswersIdentical), vm.ErrorMessage);
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecurityQuestions_AnswersIdentical), vm.ErrorMessage);
             Assert.True(!vm.IsSecurityAnswerValid1 && vm.IsSecurityAnswerValid2 && vm.IsSecurityAnswerValid3 && vm.IsSecurityAnswerValid4 && !vm.IsSecurityAnswerValid5);
 
             SaveAnswers("Luna", "Vancouver", "Mimi", "Wong", "VW");
-            Assert.Equal(T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecurityQuestions_LessCharacters), vm.ErrorMessage);
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_SecurityQuestions_LessCharacters), vm.ErrorMessage);
             Assert.True(vm.IsSecurityAnswerValid5 && !vm.IsSecurityAnswerValid1);
             Assert.IsType<SecurityQuestionsViewModel>(Phone.Page.BindingContext);
         }
@@ -168,16 +164,16 @@ namespace VelvoRix.Tests
             var vm = Phone.Shows<ChangePasswordViewModel>();
 
             SavePassword("sunrise2024", "sunrise2024");
-            Assert.Equal(T(LocalizationKeys.VelvoRix_FirstTimeLogin_ChangePassword_MinimumValidationErrorMessage), vm.ErrorMessage);
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_ChangePassword_MinimumValidationErrorMessage), vm.ErrorMessage);
             Assert.True(vm.IsPasswordNotValid && vm.NumberValidationChecked && !vm.UpperCaseValidationChecked && !vm.SpecialCharactersValidationChecked);
 
             // The app's checks pass, the server's length rule does not: its message is shown.
             var tooLong = "Sunrise#2024" + new string('x', 60);
             SavePassword(tooLong, tooLong);
             Assert.Equal("The new password does not meet the password requirements.", Phone.Dialog().Message);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.IsType<ChangePasswordViewModel>(Phone.Page.BindingContext);
-            Assert.False(StoredUserInfo().ProfileCompleted);
+            Assert.False(Phone.StoredUserInfo().ProfileCompleted);
         }
 
         [Fact]
@@ -194,11 +190,11 @@ namespace VelvoRix.Tests
             // No tap: the page goes on after five seconds.
             AcceptTermsAndCookieNotice(Phone.Shows<SecuritySettingsViewModel>());
             Phone.Shows<EmployeeBenefitsViewModel>();
-            Phone.Tap(T(LocalizationKeys.VelvoRix_FirstTimeLogin_EmployeeBenefits_Continue));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_FirstTimeLogin_EmployeeBenefits_Continue));
             Phone.Shows<BiometricPromptViewModel>();
-            Phone.Tap(T(LocalizationKeys.VelvoRix_FingerprintPrompt_NoButton));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_FingerprintPrompt_NoButton));
             Phone.Shows<HomeViewModel>();
-            var stored = StoredUserInfo();
+            var stored = Phone.StoredUserInfo();
             Assert.True(stored.FingerprintPrompt == 0 && stored.FingerprintEnabled == false);
             Assert.False(Settings.FingerprintAuthenticationEnabled);
 

@@ -31,7 +31,7 @@ namespace VelvoRix.Tests
                 "Notifications", "Settings", "Benefits portal", "Wellness", "Current event", "Renewal", "New joiner" };
             // The unread count follows the entry's name once notifications were loaded (here or in an earlier session).
             Assert.Equal(entries, Tiles(page).Select(t => t.Item1.Replace(" (2)", "")));
-            Assert.Equal(new[] { "Home" }.Concat(entries).Concat(new[] { "Logout" }), MenuList(page).Select(m => m.Name.Replace(" (2)", "")));
+            Assert.Equal(new[] { "Home" }.Concat(entries).Concat(new[] { "Logout" }), MenuList().Select(m => m.Name.Replace(" (2)", "")));
             Assert.Equal("Northwind Traders", App.MainMenu.CompanyName);
             Assert.Equal("blue", App.Theme.Name);
             Assert.True(App.MainMenu.MenuItems.Single(m => m.Name == "Home").IsSelected);
@@ -165,29 +165,14 @@ namespace VelvoRix.Tests
         }
 
 
-        private static System.Collections.Generic.List<MainMenuItem> MenuList(BaseContentPage page)
+        private static System.Collections.Generic.List<MainMenuItem> MenuList()
         {
             return Phone.Menu().ItemsSource.Cast<MainMenuItem>().ToList();
         }
 
-        /// <summary>
-        /// Opens the side menu of the page shown (its toolbar button where it has one) and taps the entry.
-        /// </summary>
         private static void OpenMenu(string name)
         {
-            var page = (BaseContentPage)Phone.Page;
-            var button = page.ToolbarItems.FirstOrDefault(t => t.Text == "\u2630");
-            Phone.Do(() =>
-            {
-                if (button != null)
-                    ((IMenuItemController)button).Activate();
-                else
-                    page.ShowMenu();
-            });
-            Assert.True(page.SlideMenu.IsShown);
-            var list = Phone.Menu();
-            var item = list.ItemsSource.Cast<MainMenuItem>().Single(m => m.Name == name || m.Name.StartsWith(name + " ("));
-            Phone.Do(() => list.SelectedItem = item);
+            Phone.OpenMenu(m => m.Name == name || m.Name.StartsWith(name + " ("));
             Loaded();
         }
 

@@ -9,6 +9,8 @@ using VelvoRix.Android;
 using VelvoRix.Helpers;
 using VelvoRix.Infrastructure;
 using VelvoRix.Interfaces;
+using VelvoRix.Interfaces.ServiceInterfaces;
+using VelvoRix.Navigation;
 using VelvoRix.Stubs.Server;
 using VelvoRix.ViewModels;
 using VelvoRix.Views;
@@ -210,6 +212,43 @@ namespace VelvoRix.Tests
             Assert.True(WaitFor(() => list.ItemsSource != null), "the side menu has no entries");
             return list;
         }
+
+        /// <summary>
+        /// Opens the side menu of the page shown (its toolbar button where it has one) and taps the
+        /// first entry that matches, as a finger would.
+        /// </summary>
+        public static void OpenMenu(Func<MainMenuItem, bool> entry)
+        {
+            var page = (BaseContentPage)Page;
+            var button = page.ToolbarItems.FirstOrDefault(t => t.Text == "\u2630");
+            Do(() =>
+            {
+                if (button != null)
+                    ((IMenuItemController)button).Activate();
+                else
+                    page.ShowMenu();
+            });
+            Assert.True(page.SlideMenu.IsShown, "the side menu did not open");
+            var list = Menu();
+            var item = list.ItemsSource.Cast<MainMenuItem>().First(entry);
+            Do(() => list.SelectedItem = item);
+        }
+
+        public static void OpenMenu(PageType pageType) => OpenMenu(m => m.PageType == pageType);
+
+        /// <summary>
+        /// The texts a list row shows.
+        /// </summary>
+        public static string[] Texts(ViewCell cell) => Elements(cell.View).OfType<Label>().Where(l => Shown(l, cell.View)).Select(l => l.Text).ToArray();
+
+        private static bool Shown(Element e, Element root) => e == root || (!(e is VisualElement v) || v.IsVisible) && Shown(e.Parent, root);
+
+        public static string T(string key) => App.LocalizationService.Translate(key);
+
+        /// <summary>
+        /// The employee's user information as the server now holds it.
+        /// </summary>
+        public static DTO.UserInformationDTO StoredUserInfo() => Await(Resolve<IUserInformationService>().GetUserInfo);
 
         public static void Type(Entry entry, string text)
         {

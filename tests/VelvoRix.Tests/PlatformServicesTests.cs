@@ -16,8 +16,6 @@ namespace VelvoRix.Tests
 {
     public class PlatformServicesTests
     {
-        private static string Text(string key) => Phone.Resolve<ILocalizationService>().Translate(key);
-
         private static FirebaseAnalytics Analytics => FirebaseAnalytics.GetInstance(null);
 
         private static string Decrypt(byte[] stored) => Encoding.UTF8.GetString(App.CryptoServiceManager.Decrypt(stored));
@@ -40,7 +38,7 @@ namespace VelvoRix.Tests
             var entry = App.MainMenu.MenuItems.Single(x => x.PageType == PageType.ClaimSubmit);
             Phone.Do(() => entry.Command.Execute(entry.Name));
             var vm = Phone.Shows<SubmitClaimViewModel>();
-            Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.True(Phone.WaitFor(() => vm.SubmitClaimData != null && !vm.IsBusy && !vm.IsDataLoading));
             Phone.Type(Phone.Elements(Phone.Page).OfType<Entry>().ElementAt(2), "R-4001");
             Phone.Type(Phone.Page.FindByName<Entry>("SubmitClaimData_ReceiptAmount"), "20");
@@ -55,9 +53,9 @@ namespace VelvoRix.Tests
             Assert.Equal(("jsmith", Phone.Pin), (Decrypt(Encoding.UTF8.GetBytes(Settings.Username)), Decrypt(Encoding.UTF8.GetBytes(Settings.PIN))));
             Assert.Equal("Welcome2024!", Decrypt((byte[])Application.Current.Properties[Constants.EncryptedPassword]));
 
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
-            Assert.Equal(Text(LocalizationKeys.VelvoRix_ClaimSubmit_SubmitSuccess), Phone.Dialog().Message);
-            Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_SubmitSuccess), Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Phone.Shows<ClaimsSummaryViewModel>();
             var logged = Analytics.Events.Skip(events).Single();
             Assert.Equal(("Claims", "ClaimsSucess"), (logged.Name, logged.Parameters.GetString(Settings.UserId)));
@@ -87,9 +85,9 @@ namespace VelvoRix.Tests
             // Issued tokens are unknown to the restarted server, and jsmith's spending accounts are gone.
             Phone.RestartServer(data => data["Employees"][0]["FSAStatementAndClaimHistory"] = new JArray());
 
-            Phone.Tap(Text(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
             Assert.Equal("The claim could not be saved: the spending account is missing or unknown.", Phone.Dialog().Message);
-            Phone.Answer(Text(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             // The token refresh signed in again with the stored user name, password and PIN.
             Assert.NotEqual(token, Settings.AccessToken);
             var logged = Analytics.Events.Skip(events).Single();

@@ -10,10 +10,8 @@ namespace VelvoRix.Tests
 {
     public class ResetPasswordTests
     {
-        private static string T(string key) => App.LocalizationService.Translate(key);
-
         private static Entry EntryWith(string placeholderKey) =>
-            Phone.Elements(Phone.Page).OfType<Entry>().Single(e => e.Placeholder == T(placeholderKey));
+            Phone.Elements(Phone.Page).OfType<Entry>().Single(e => e.Placeholder == Phone.T(placeholderKey));
 
         /// <summary>
         /// Login → forgot password → user name and PIN → submit; returns the questions page.
@@ -21,11 +19,11 @@ namespace VelvoRix.Tests
         private static RPSecurityQuestionsViewModel OpenQuestions(string user)
         {
             Phone.Start();
-            Phone.Tap(T(LocalizationKeys.VelvoRix_LoginForm_ForgotPassword));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_LoginForm_ForgotPassword));
             Phone.Shows<RPAuthViewModel>();
             Phone.Type(EntryWith(LocalizationKeys.VelvoRix_ResetPassword_Username), user);
             Phone.Type(EntryWith(LocalizationKeys.VelvoRix_ResetPassword_PIN), Phone.Pin);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_ResetPassword_SubmitButton));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ResetPassword_SubmitButton));
             return Phone.Shows<RPSecurityQuestionsViewModel>();
         }
 
@@ -40,7 +38,7 @@ namespace VelvoRix.Tests
                 Phone.Type(Phone.Elements(rows[i]).OfType<Entry>().Single(), answers[i]);
             Phone.Type(EntryWith(LocalizationKeys.VelvoRix_ResetPassword_NewPassword), password);
             Phone.Type(EntryWith(LocalizationKeys.VelvoRix_ResetPassword_ConfirmNewPassword), confirm ?? password);
-            Phone.Tap(T(LocalizationKeys.VelvoRix_ResetPassword_ResetButton));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ResetPassword_ResetButton));
         }
 
         private static readonly string[] JsmithAnswers = { "Rex", "Toronto", "Johnny", "Brown", "Honda" };
@@ -52,12 +50,12 @@ namespace VelvoRix.Tests
             Assert.Equal("What was the name of your first pet?", vm.SecurityQuestionsList[0].QuestionText);
             Assert.Equal(5, vm.SecurityQuestionsList.Count);
             var rows = ((ITemplatedItemsView<Cell>)Phone.Elements(Phone.Page).OfType<ListView>().Single()).TemplatedItems;
-            Assert.Equal(T(LocalizationKeys.VelvoRix_SecurityQuestions_AnswerLabel), Phone.Elements(rows[4]).OfType<Entry>().Single().Placeholder);
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_SecurityQuestions_AnswerLabel), Phone.Elements(rows[4]).OfType<Entry>().Single().Placeholder);
 
             AnswerAndReset(JsmithAnswers, "Sunshine#2025");
 
             Assert.Equal("Your password has been reset.", Phone.Dialog().Message);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Phone.Shows<LoginViewModel>();
             Assert.Single(Application.Current.MainPage.Navigation.NavigationStack);
             // The server keeps the new password only: the old one is refused.
@@ -75,7 +73,7 @@ namespace VelvoRix.Tests
         {
             AnswerAndReset(answers, password, confirm);
             var message = Phone.Dialog().Message;
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             return message;
         }
 
@@ -85,11 +83,11 @@ namespace VelvoRix.Tests
             OpenQuestions("jsmith");
             var wrong = new[] { "Max", "Toronto", "Johnny", "Brown", "Honda" };
 
-            Assert.Equal(T(LocalizationKeys.VelvoRix_SecurityQuestions_InvalidSecurityAnswer), ResetMessage(wrong, "Sunshine#2025"));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_SecurityQuestions_MaximumAttemptWarning), ResetMessage(wrong, "Sunshine#2025"));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_SecurityQuestions_ContactCustService), ResetMessage(wrong, "Sunshine#2025"));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_SecurityQuestions_InvalidSecurityAnswer), ResetMessage(wrong, "Sunshine#2025"));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_SecurityQuestions_MaximumAttemptWarning), ResetMessage(wrong, "Sunshine#2025"));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_SecurityQuestions_ContactCustService), ResetMessage(wrong, "Sunshine#2025"));
             // Locked: the right answers are refused too, and the old password still signs in.
-            Assert.Equal(T(LocalizationKeys.VelvoRix_SecurityQuestions_ContactCustService), ResetMessage(JsmithAnswers, "Sunshine#2025"));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_SecurityQuestions_ContactCustService), ResetMessage(JsmithAnswers, "Sunshine#2025"));
             Assert.IsType<RPSecurityQuestionsViewModel>(Phone.Page.BindingContext);
             Phone.Start();
             Phone.SignIn("jsmith", "Welcome2024!");
@@ -100,10 +98,10 @@ namespace VelvoRix.Tests
         public void PasswordsThatDoNotMatchAreRefusedBeforeAnythingIsSent()
         {
             OpenQuestions("jsmith");
-            var reset = Phone.Elements(Phone.Page).OfType<Button>().Single(b => b.Text == T(LocalizationKeys.VelvoRix_ResetPassword_ResetButton));
+            var reset = Phone.Elements(Phone.Page).OfType<Button>().Single(b => b.Text == Phone.T(LocalizationKeys.VelvoRix_ResetPassword_ResetButton));
             Assert.False(reset.IsEnabled);
 
-            Assert.Equal(T(LocalizationKeys.VelvoRix_ResetPassword_PasswordsNotMatchingError), ResetMessage(JsmithAnswers, "Sunshine#2025", "Sunshine#2026"));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ResetPassword_PasswordsNotMatchingError), ResetMessage(JsmithAnswers, "Sunshine#2025", "Sunshine#2026"));
             // Nothing was counted: the first real try succeeds.
             Assert.Equal("Your password has been reset.", ResetMessage(JsmithAnswers, "Sunshine#2025"));
             Phone.Shows<LoginViewModel>();
@@ -113,17 +111,17 @@ namespace VelvoRix.Tests
         public void AWrongPinOrAnEmptyFieldIsRefusedOnTheFirstStep()
         {
             Phone.Start();
-            Phone.Tap(T(LocalizationKeys.VelvoRix_LoginForm_ForgotPassword));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_LoginForm_ForgotPassword));
             Phone.Shows<RPAuthViewModel>();
             Phone.Type(EntryWith(LocalizationKeys.VelvoRix_ResetPassword_Username), "jsmith");
-            Phone.Tap(T(LocalizationKeys.VelvoRix_ResetPassword_SubmitButton));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_ResetPassword_WrongDataError), Phone.Dialog().Message);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ResetPassword_SubmitButton));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ResetPassword_WrongDataError), Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
 
             Phone.Type(EntryWith(LocalizationKeys.VelvoRix_ResetPassword_PIN), "1111");
-            Phone.Tap(T(LocalizationKeys.VelvoRix_ResetPassword_SubmitButton));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_ResetPassword_WrongDataError), Phone.Dialog().Message);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ResetPassword_SubmitButton));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ResetPassword_WrongDataError), Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.IsType<RPAuthViewModel>(Phone.Page.BindingContext);
         }
 
@@ -134,31 +132,31 @@ namespace VelvoRix.Tests
             Assert.True(vm.SecurityQuestionsList.Count > 0);
             var answers = vm.SecurityQuestionsList.Select(q => "x").ToArray();
 
-            Assert.Equal(T(LocalizationKeys.VelvoRix_SecurityQuestions_InvalidSecurityAnswer), ResetMessage(answers, "Sunshine#2025"));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_SecurityQuestions_MaximumAttemptWarning), ResetMessage(answers, "Sunshine#2025"));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_SecurityQuestions_ContactCustService), ResetMessage(answers, "Sunshine#2025"));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_SecurityQuestions_InvalidSecurityAnswer), ResetMessage(answers, "Sunshine#2025"));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_SecurityQuestions_MaximumAttemptWarning), ResetMessage(answers, "Sunshine#2025"));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_SecurityQuestions_ContactCustService), ResetMessage(answers, "Sunshine#2025"));
         }
 
         [Fact]
         public void ConfirmingBirthDateAndEmployeeNumberSendsBackToSignIn()
         {
             OpenQuestions("mchen");
-            var link = Phone.Elements(Phone.Page).OfType<Label>().Single(l => l.Text == T(LocalizationKeys.VelvoRix_SecurityQuestions_ForgotAnswers));
+            var link = Phone.Elements(Phone.Page).OfType<Label>().Single(l => l.Text == Phone.T(LocalizationKeys.VelvoRix_SecurityQuestions_ForgotAnswers));
             Phone.Do(() => ((TapGestureRecognizer)link.GestureRecognizers[0]).SendTapped(link));
             Phone.Shows<RPConfirmIdentityViewModel>();
             var date = Phone.Elements(Phone.Page).OfType<DatePicker>().Single();
             Phone.Do(() => date.Date = new DateTime(1990, 9, 30));
 
             Phone.Type(EntryWith(LocalizationKeys.VelvoRix_ConfirmIdentity_EmployeeNumber), "E10001");
-            Phone.Tap(T(LocalizationKeys.VelvoRix_ConfirmIdentity_SubmitButton));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_ConfirmIdentity_WrongInfoError), Phone.Dialog().Message);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ConfirmIdentity_SubmitButton));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ConfirmIdentity_WrongInfoError), Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.IsType<RPConfirmIdentityViewModel>(Phone.Page.BindingContext);
 
             Phone.Type(EntryWith(LocalizationKeys.VelvoRix_ConfirmIdentity_EmployeeNumber), "E10002");
-            Phone.Tap(T(LocalizationKeys.VelvoRix_ConfirmIdentity_SubmitButton));
-            Assert.Equal(T(LocalizationKeys.VelvoRix_ConfirmIdentity_TempPassPrompt), Phone.Dialog().Message);
-            Phone.Answer(T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ConfirmIdentity_SubmitButton));
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ConfirmIdentity_TempPassPrompt), Phone.Dialog().Message);
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Phone.Shows<LoginViewModel>();
         }
     }

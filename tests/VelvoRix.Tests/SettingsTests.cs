@@ -39,8 +39,8 @@ namespace VelvoRix.Tests
             Assert.Equal("fr-ca", ((UserLanguageTypeDTO)LanguagePicker().SelectedItem).LanguageCode);
             var fingerprint = SwitchOf(LocalizationKeys.VelvoRix_Settings_Fingerprint);
             Phone.Do(() => fingerprint.IsToggled = true);
-            Assert.True(Phone.WaitFor(() => StoredUserInfo().FingerprintPrompt == 1), "the fingerprint prompt is not saved");
-            Assert.True(StoredUserInfo().FingerprintEnabled);
+            Assert.True(Phone.WaitFor(() => Phone.StoredUserInfo().FingerprintPrompt == 1), "the fingerprint prompt is not saved");
+            Assert.True(Phone.StoredUserInfo().FingerprintEnabled);
             Assert.True(settings.FingerprintAuthenticationEnabled && Settings.FingerprintAuthenticationEnabled);
             Assert.Equal(Settings.AccessToken, Application.Current.Properties[Constants.AccessToken]);
             Phone.Do(() => fingerprint.IsToggled = false);
@@ -58,11 +58,11 @@ namespace VelvoRix.Tests
             }
 
             // The portal page and the external link show the single-sign-on link in the user's culture.
-            OpenMenu("Benefits portal");
+            Phone.OpenMenu(m => m.Name == "Benefits portal");
             var portal = Phone.Shows<PageDisplayViewModel>();
             Assert.Equal("Benefits portal", Phone.Page.Title);
             AssertDeepLink(portal.Url, "Benefits/Summary");
-            OpenMenu("Wellness");
+            Phone.OpenMenu(m => m.Name == "Wellness");
             var link = Phone.Shows<ExternalLinkViewModel>();
             Assert.Equal("Wellness", Phone.Page.Title);
             AssertDeepLink(link.Url, "https://wellness.benefits.example/");
@@ -97,8 +97,8 @@ namespace VelvoRix.Tests
             var fingerprint = SwitchOf(LocalizationKeys.VelvoRix_Settings_Fingerprint);
             Phone.Do(() => fingerprint.IsToggled = true);
             Phone.Do(() => fingerprint.IsToggled = false);
-            Assert.True(Phone.WaitFor(() => StoredUserInfo().FingerprintPrompt == 0), "the fingerprint prompt is not saved");
-            Assert.False(StoredUserInfo().FingerprintEnabled);
+            Assert.True(Phone.WaitFor(() => Phone.StoredUserInfo().FingerprintPrompt == 0), "the fingerprint prompt is not saved");
+            Assert.False(Phone.StoredUserInfo().FingerprintEnabled);
 
             // A device without fingerprints keeps the switch on the phone and calls no server.
             SignInWithUserInfo(info => info["_IsDeviceFingerprintCompatible"] = false);
@@ -107,7 +107,7 @@ namespace VelvoRix.Tests
             Phone.Do(() => fingerprint.IsToggled = true);
             Assert.True(settings.FingerprintAuthenticationEnabled);
             Assert.Equal(Settings.AccessToken, Application.Current.Properties[Constants.AccessToken]);
-            var stored = StoredUserInfo();
+            var stored = Phone.StoredUserInfo();
             Assert.Equal(Tuple.Create((bool?)false, (int?)0), Tuple.Create(stored.FingerprintEnabled, stored.FingerprintPrompt));
             Phone.Do(() => fingerprint.IsToggled = false);
         }
@@ -119,10 +119,10 @@ namespace VelvoRix.Tests
             Phone.SignIn("jsmith", "Welcome2024!");
             Phone.Shows<HomeViewModel>();
 
-            OpenMenu("Wellness");
+            Phone.OpenMenu(m => m.Name == "Wellness");
             var link = Phone.Shows<ExternalLinkViewModel>();
             Assert.Equal(new[] { true, false }, Navigate(2).Select(_ => link.IsBusy));
-            OpenMenu("Benefits portal");
+            Phone.OpenMenu(m => m.Name == "Benefits portal");
             var portal = Phone.Shows<PageDisplayViewModel>();
             Assert.Equal(new[] { true, true, true, true, false }, Navigate(5).Select(_ => portal.IsBusy));
         }
@@ -162,14 +162,9 @@ namespace VelvoRix.Tests
             Phone.Shows<HomeViewModel>();
         }
 
-        private static UserInformationDTO StoredUserInfo()
-        {
-            return Phone.Await(Phone.Resolve<IUserInformationService>().GetUserInfo);
-        }
-
         private static SettingsViewModel OpenSettings()
         {
-            OpenMenu("Settings");
+            Phone.OpenMenu(m => m.Name == "Settings");
             var settings = Phone.Shows<SettingsViewModel>();
             Assert.True(Phone.WaitFor(() => !settings.IsBusy && settings.Languages != null));
             Phone.Settle();
@@ -187,18 +182,6 @@ namespace VelvoRix.Tests
             return Phone.Elements(Phone.Page).OfType<StackLayout>()
                 .Single(row => row.Children.OfType<Label>().Any(l => l.Text == text) && row.Children.OfType<Switch>().Any())
                 .Children.OfType<Switch>().Single();
-        }
-
-        /// <summary>
-        /// Opens the side menu of the page shown and taps the entry.
-        /// </summary>
-        private static void OpenMenu(string name)
-        {
-            var page = (BaseContentPage)Phone.Page;
-            Phone.Do(() => page.ShowMenu());
-            var list = Phone.Menu();
-            var item = list.ItemsSource.Cast<MainMenuItem>().Single(m => m.Name == name || m.Name.StartsWith(name + " ("));
-            Phone.Do(() => list.SelectedItem = item);
         }
     }
 }

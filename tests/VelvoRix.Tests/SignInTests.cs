@@ -89,7 +89,7 @@ namespace VelvoRix.Tests
             Phone.Tap(policy.LocalizationService.Translate(LocalizationKeys.VelvoRix_PrivacyPolicy_Accept));
 
             Phone.Shows<SecurityQuestionsViewModel>();
-            Assert.True(UserInfo().PrivacyPolicyAccepted);
+            Assert.True(Phone.StoredUserInfo().PrivacyPolicyAccepted);
         }
 
         [Fact]
@@ -105,8 +105,8 @@ namespace VelvoRix.Tests
             Phone.Tap(policy.LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
 
             Phone.Shows<SecurityQuestionsViewModel>();
-            Assert.True(UserInfo().PrivacyPolicyViewed);
-            Assert.False(UserInfo().PrivacyPolicyAccepted);
+            Assert.True(Phone.StoredUserInfo().PrivacyPolicyViewed);
+            Assert.False(Phone.StoredUserInfo().PrivacyPolicyAccepted);
             Phone.Do(() => ((LoginViewModel)Phone.Resolve<IViewFactory>().Resolve<LoginViewModel>().BindingContext).Logout(false));
             Assert.True(Phone.WaitFor(() => Phone.Page is LoginView));
             Phone.SignIn("mchen", "FirstLogin1");
@@ -164,11 +164,6 @@ namespace VelvoRix.Tests
         {
             var entry = App.MainMenu.MenuItems.Single(x => x.PageType == pageType);
             Phone.Do(() => entry.Command.Execute(entry.Name));
-        }
-
-        private static UserInformationDTO UserInfo()
-        {
-            return Phone.Await(() => Phone.Resolve<IUserInformationService>().GetUserInfo());
         }
 
         private static void Sleep()

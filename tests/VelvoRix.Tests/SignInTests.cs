@@ -93,24 +93,22 @@ namespace VelvoRix.Tests
         }
 
         [Fact]
-        public void OkAfterViewingSavesTheViewedFlagAndTheNextSignInSkipsThePolicy()
+        public void AnAcceptedPolicyNotYetViewedShowsOnlyOkWhichSavesTheViewedFlagAndTheNextSignInSkipsIt()
         {
             Phone.Start();
-            // The switch an opener sets to show the policy for viewing only.
-            PrivacyPolicyViewModel.HideAcceptButtons = true;
-            Phone.SignIn("mchen", "FirstLogin1");
+            Phone.RestartServer(data => data["Employees"][0]["UserInfo"]["PrivacyPolicyViewed"] = false);
+            Phone.SignIn("jsmith", "Welcome2024!");
             var policy = Phone.Shows<PrivacyPolicyViewModel>();
             Assert.True(policy.ShowOkButton && !policy.ShowButtons);
 
             Phone.Tap(policy.LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
 
-            Phone.Shows<SecurityQuestionsViewModel>();
+            Phone.Shows<HomeViewModel>();
             Assert.True(Phone.StoredUserInfo().PrivacyPolicyViewed);
-            Assert.False(Phone.StoredUserInfo().PrivacyPolicyAccepted);
             Phone.Do(() => ((LoginViewModel)Phone.Resolve<IViewFactory>().Resolve<LoginViewModel>().BindingContext).Logout(false));
             Assert.True(Phone.WaitFor(() => Phone.Page is LoginView));
-            Phone.SignIn("mchen", "FirstLogin1");
-            Phone.Shows<SecurityQuestionsViewModel>();
+            Phone.SignIn("jsmith", "Welcome2024!");
+            Phone.Shows<HomeViewModel>();
         }
 
         [Fact]

@@ -146,8 +146,12 @@ namespace VelvoRix.ViewModels
 
                 var token = GetDecodedAccessToken(Settings.AccessToken);
                 App.IsOnline2 = token != null && token.IsOnline2;
-                if (token != null && !token.IsPrivacyPolicyAccepted && !token.IsPrivacyPolicyViewed)
+                // Not accepted: Accept/Decline. Accepted but not yet viewed: shown to be read, Ok only.
+                if (token != null && (!token.IsPrivacyPolicyAccepted || !token.IsPrivacyPolicyViewed))
+                {
+                    PrivacyPolicyViewModel.HideAcceptButtons = token.IsPrivacyPolicyAccepted;
                     await Navigator.PushAsync<PrivacyPolicyViewModel>();
+                }
                 else
                     await NavigateToNextStep(token);
                 Password = string.Empty;

@@ -30,6 +30,9 @@ namespace VelvoRix.Stubs.Device
             Print(page);
             foreach (var dialog in Forms.Dialogs)
                 Console.WriteLine($"Alert: {dialog.Title} | {dialog.Message} [{string.Join(", ", dialog.Buttons)}]");
+            var fingerprint = (Plugin.Fingerprint.FingerprintSensor)Plugin.Fingerprint.CrossFingerprint.Current;
+            if (fingerprint.Reason != null)
+                Console.WriteLine($"Fingerprint: {fingerprint.Reason}");
         }
 
         private static void Print(Element element)

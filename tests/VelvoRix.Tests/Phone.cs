@@ -47,6 +47,8 @@ namespace VelvoRix.Tests
 
         public static string BaseUri => "http://127.0.0.1:" + Port;
 
+        public static Plugin.Fingerprint.FingerprintSensor Fingerprint => (Plugin.Fingerprint.FingerprintSensor)Plugin.Fingerprint.CrossFingerprint.Current;
+
         /// <summary>
         /// Fresh server data, the app running, no dialog open and the login page shown.
         /// </summary>
@@ -55,6 +57,7 @@ namespace VelvoRix.Tests
             RestartServer();
             foreach (var dialog in Forms.Dialogs.ToList())
                 dialog.Answer(dialog.Buttons.Last());
+            Fingerprint.Answer(Plugin.Fingerprint.Abstractions.FingerprintAuthenticationResultStatus.Canceled);
             if (Activity == null)
             {
                 Settings.ServiceBaseUri = BaseUri;

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
+using Plugin.Fingerprint.Abstractions;
 using VelvoRix.DTO;
 using VelvoRix.Helpers;
 using VelvoRix.Interfaces.ServiceInterfaces;
@@ -110,6 +111,33 @@ namespace VelvoRix.Tests
             var stored = Phone.StoredUserInfo();
             Assert.Equal(Tuple.Create((bool?)false, (int?)0), Tuple.Create(stored.FingerprintEnabled, stored.FingerprintPrompt));
             Phone.Do(() => fingerprint.IsToggled = false);
+        }
+
+        [Fact]
+        public void WithFingerprintOnTheLoginPageAsksForItAndARecognisedFingerSignsInWithoutThePassword()
+        {
+            Phone.Start();
+            Phone.SignIn("jsmith", "Welcome2024!");
+            Phone.Shows<HomeViewModel>();
+            OpenSettings();
+            Phone.Do(() => SwitchOf(LocalizationKeys.VelvoRix_Settings_Fingerprint).IsToggled = true);
+            var logout = App.MainMenu.MenuItems.Last();
+            Phone.Do(() => logout.Command.Execute(logout.Name));
+            Assert.True(Phone.WaitFor(() => Phone.Page is LoginView));
+
+            // Not recognised: the form stays for the password.
+            Assert.True(Phone.WaitFor(() => Phone.Fingerprint.Reason == Phone.T(LocalizationKeys.VelvoRix_LoginForm_PlaceYourFinger)));
+            Phone.Do(() => Phone.Fingerprint.Answer(FingerprintAuthenticationResultStatus.Failed));
+            Assert.IsType<LoginView>(Phone.Page);
+            Assert.Equal("", Settings.AccessToken);
+
+            // The page shows again and asks again: recognised signs in with the stored credentials.
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_LoginForm_ForgotPassword));
+            Phone.Do(() => Phone.Page.Navigation.PopAsync());
+            Assert.True(Phone.WaitFor(() => Phone.Fingerprint.Reason != null));
+            Phone.Do(() => Phone.Fingerprint.Answer(FingerprintAuthenticationResultStatus.Succeeded));
+            Phone.Shows<HomeViewModel>();
+            Assert.Equal("John", App._UserInformationDTO.FirstName);
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Plugin.Fingerprint;
 using VelvoRix.DTO;
 using VelvoRix.Helpers;
 using VelvoRix.Interfaces;
@@ -137,24 +138,7 @@ namespace VelvoRix.ViewModels
                 Application.Current.Properties[Constants.LastLoginUsername] = UserName;
                 Application.Current.Properties[Constants.LastLoginPin] = PIN;
 
-                AddAuthorizationHeaders();
-                if (!await GetClientUIConfig()) return;
-                await LocalizationService.Initialize(App.ClientUiConfig.Language);
-                await GetUserInfo();
-                // The password rules that the first-time password change checks against.
-                App.SecurityInfo = await ResetPasswordService.GetSecuritySettingsAndQuestions();
-
-                var token = GetDecodedAccessToken(Settings.AccessToken);
-                App.IsOnline2 = token != null && token.IsOnline2;
-                // Not accepted: Accept/Decline. Accepted but not yet viewed: shown to be read, Ok only.
-                if (token != null && (!token.IsPrivacyPolicyAccepted || !token.IsPrivacyPolicyViewed))
-                {
-                    PrivacyPolicyViewModel.HideAcceptButtons = token.IsPrivacyPolicyAccepted;
-                    await Navigator.PushAsync<PrivacyPolicyViewModel>();
-                }
-                else
-                    await NavigateToNextStep(token);
-                Password = string.Empty;
+                await StartSession();
             }
             catch (Exception ex)
             {
@@ -164,6 +148,80 @@ namespace VelvoRix.ViewModels
             {
                 IsBusy = false;
             }
+        }
+
+        /// <summary>
+        /// Runs when the login page shows and the last user turned fingerprint sign-in on in
+        /// Settings. Recognised: signs in with the token kept for it while it is in time, else with
+        /// the stored encrypted credentials. Not recognised or cancelled: the form stays for the
+        /// password.
+        /// </summary>
+        private async Task FingerprintLogin()
+        {
+            var properties = Application.Current.Properties;
+            if (IsBusy || string.IsNullOrEmpty(Settings.Username)
+                || !(properties.TryGetValue(Constants.FingerprintAuthenticationEnabled + Settings.Username, out var enabled) && enabled is bool on && on))
+                return;
+            if (!(await CrossFingerprint.Current.AuthenticateAsync(LocalizationService.Translate(LocalizationKeys.VelvoRix_LoginForm_PlaceYourFinger))).Authenticated)
+                return;
+
+            try
+            {
+                IsBusy = true;
+                MessagingCenter.Send(Application.Current, "Fingerprint", true);
+                if (properties.TryGetValue(Constants.AccessToken, out var kept) && !string.IsNullOrEmpty(kept as string)
+                    && ((DateTime)properties[Constants.LastLogin]).AddSeconds(Convert.ToDouble(properties[Constants.TokenExpiresIn])) > DateTime.UtcNow)
+                {
+                    Settings.AccessToken = (string)kept;
+                    Settings.TokenType = (string)properties[Constants.TokenType];
+                    Settings.LoginTime = DateTime.UtcNow;
+                }
+                else
+                {
+                    var result = await _authentificationService.RefreshAuthentificationData();
+                    if (result == null) return;
+                    if (string.IsNullOrEmpty(result.AccessToken))
+                    {
+                        await ShowError(result.ErrorDescription ?? LocalizationService.Translate(LocalizationKeys.VelvoRix_ResetPassword_WrongDataError));
+                        return;
+                    }
+                }
+                await StartSession();
+            }
+            catch (Exception ex)
+            {
+                await ShowError(ex.Message);
+            }
+            finally
+            {
+                IsBusy = false;
+                MessagingCenter.Send(Application.Current, "Fingerprint", false);
+            }
+        }
+
+        /// <summary>
+        /// With the token in place: loads the session data and routes to the first unfinished step.
+        /// </summary>
+        private async Task StartSession()
+        {
+            AddAuthorizationHeaders();
+            if (!await GetClientUIConfig()) return;
+            await LocalizationService.Initialize(App.ClientUiConfig.Language);
+            await GetUserInfo();
+            // The password rules that the first-time password change checks against.
+            App.SecurityInfo = await ResetPasswordService.GetSecuritySettingsAndQuestions();
+
+            var token = GetDecodedAccessToken(Settings.AccessToken);
+            App.IsOnline2 = token != null && token.IsOnline2;
+            // Not accepted: Accept/Decline. Accepted but not yet viewed: shown to be read, Ok only.
+            if (token != null && (!token.IsPrivacyPolicyAccepted || !token.IsPrivacyPolicyViewed))
+            {
+                PrivacyPolicyViewModel.HideAcceptButtons = token.IsPrivacyPolicyAccepted;
+                await Navigator.PushAsync<PrivacyPolicyViewModel>();
+            }
+            else
+                await NavigateToNextStep(token);
+            Password = string.Empty;
         }
 
         /// <summary>
@@ -194,12 +252,14 @@ namespace VelvoRix.ViewModels
 
         /// <summary>
         /// Runs each time the login page shows: after a logout or a reset the form starts without
-        /// a password.
+        /// a password, and the fingerprint is asked for where the last user turned it on.
         /// </summary>
         public Task CheckIfActive()
         {
             Password = string.Empty;
             IsBusy = false;
+            // Queued, so that the page has subscribed to the "Fingerprint" message when it runs.
+            Device.BeginInvokeOnMainThread(async () => await FingerprintLogin());
             return Task.CompletedTask;
         }
 

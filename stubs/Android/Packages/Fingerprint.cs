@@ -1,4 +1,4 @@
-// Stands in for Plugin.Fingerprint's Android parts: the dialog fragment type setting and the dialog's view.
+// Stands in for Plugin.Fingerprint's Android part: the dialog's view. CrossFingerprint is in stubs/Libraries/PluginFingerprint.cs.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -6,19 +6,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Plugin.Fingerprint.Dialog;
-
-namespace Plugin.Fingerprint
-{
-    public static class CrossFingerprint
-    {
-        private static Type _dialogFragmentType = typeof(FingerprintDialogFragment);
-
-        public static void SetDialogFragmentType<TFragment>() where TFragment : FingerprintDialogFragment
-        {
-            _dialogFragmentType = typeof(TFragment);
-        }
-    }
-}
 
 namespace Plugin.Fingerprint.Dialog
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using VelvoRix.DTO;
 using VelvoRix.Helpers;
 using VelvoRix.Interfaces.ServiceInterfaces;
@@ -17,9 +18,11 @@ namespace VelvoRix.Tests
     {
         private static readonly byte[] Photo = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
 
-        private static T Open<T>(PageType pageType) where T : class
+        private static T Open<T>(PageType pageType, Action<JObject> change = null) where T : class
         {
             Phone.Start();
+            if (change != null)
+                Phone.RestartServer(change);
             Phone.SignIn("jsmith", "Welcome2024!");
             Phone.Shows<HomeViewModel>();
             var entry = App.MainMenu.MenuItems.Single(x => x.PageType == pageType);
@@ -35,9 +38,9 @@ namespace VelvoRix.Tests
                 .SelectMany(y => y.EmployeeSpendingAccountClaimHistories).SelectMany(h => h.EmployeeClaimRecords).ToList();
         }
 
-        private static ClaimsSummaryViewModel OpenClaims()
+        private static ClaimsSummaryViewModel OpenClaims(Action<JObject> change = null)
         {
-            var vm = Open<ClaimsSummaryViewModel>(PageType.Claims);
+            var vm = Open<ClaimsSummaryViewModel>(PageType.Claims, change);
             Assert.True(Phone.WaitFor(() => !vm.IsBusy && vm.GroupedClaimSummeries.Any()));
             return vm;
         }
@@ -165,6 +168,25 @@ namespace VelvoRix.Tests
                 Assert.Equal(row.Status == "Pending", vm.IsClaimEditable);
                 Assert.Equal(row.ClaimNumber, vm.SelectedClaim.ClaimNumber);
             }
+        }
+
+        [Fact]
+        public void AYearWithSixClaimsShowsSixRowsAndNoEmptyOnes()
+        {
+            OpenClaims(data =>
+            {
+                var claims = (JArray)data.SelectToken("Employees[0].FSAStatementAndClaimHistory[0].EmployeeSpendingAccountClaimHistories[0].EmployeeClaimRecords");
+                foreach (var number in new[] { 1006, 1007 })
+                {
+                    var claim = (JObject)claims[0].DeepClone();
+                    claim["RecordID"] = "e10001-cl" + number;
+                    claim["ClaimNumber"] = number;
+                    claims.Add(claim);
+                }
+            });
+            var groups = ((ITemplatedItemsView<Cell>)Phone.Page.FindByName<ListView>("groupedClaimSummariesList")).TemplatedItems;
+            var shown = Enumerable.Range(0, groups.Count).SelectMany(g => groups.GetGroup(g)).Cast<ViewCell>().Where(c => c.View.IsVisible);
+            Assert.Equal(new[] { 1007, 1006, 1003, 1001, 1004, 1002 }, shown.Select(c => ((ClaimData)c.BindingContext).ClaimNumber));
         }
 
         [Fact]

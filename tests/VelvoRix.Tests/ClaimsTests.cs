@@ -190,6 +190,31 @@ namespace VelvoRix.Tests
         }
 
         [Fact]
+        public void AServerBreakdownRowIsGivenAnAmountAndTheSubmittedClaimStoresIt()
+        {
+            var vm = NewClaim();
+            var rows = ((ITemplatedItemsView<Cell>)Phone.Elements(Phone.Page).OfType<ListView>().Single(l => l.ItemsSource == vm.Breakdowns)).TemplatedItems;
+            Entry Amount(int row) => Phone.Elements(((ViewCell)rows[row]).View).OfType<Entry>().Single();
+            void TapRow(int row, string key) => Phone.Do(((IButtonController)Phone.Elements(((ViewCell)rows[row]).View).OfType<Button>()
+                .Single(b => b.IsVisible && b.Text == Phone.T(key))).SendClicked);
+            TapRow(0, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownEdit);
+            Phone.Type(Amount(0), "30");
+            TapRow(0, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownSave);
+            TapRow(1, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownEdit);
+            Phone.Type(Amount(1), "99");
+            TapRow(1, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownCancel);
+            Assert.Equal("30", AmountEntry.Text);
+            Assert.False(Amount(0).IsVisible || Amount(1).IsVisible);
+
+            Phone.Type(ReceiptNumberEntry, "R-2002");
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Shows<ClaimsSummaryViewModel>();
+            Assert.Equal(new[] { ("Consultation", 30.0), ("Treatment", 0.0) },
+                Stored().Single(c => c.ClaimNumber == 1005).EmployeeClaimItemBreakdowns.Select(b => (b.Name, b.Amount)));
+        }
+
+        [Fact]
         public void EditingAPendingClaimUpdatesTheStoredClaim()
         {
             var summary = OpenClaims();

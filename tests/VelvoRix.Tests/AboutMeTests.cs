@@ -142,7 +142,7 @@ namespace VelvoRix.Tests
             Assert.DoesNotContain("Male", Phone.Texts(Cell("PersonalDetailsList", vm.PersonalItemsList[1])));
             var emma = Phone.Texts(Cell("DependantsList", vm.Dependants[1]));
             Assert.Contains("Spouse", emma);
-            Assert.DoesNotContain(new DateTime(1987, 8, 23).ToString("d"), emma);
+            Assert.DoesNotContain("23/08/1987", emma);
 
             // With the personal phone hidden, a stored home phone preference shows no choice.
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Header));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Newtonsoft.Json.Linq;
 using VelvoRix.DTO;
 using VelvoRix.Helpers;
 using VelvoRix.Interfaces.ServiceInterfaces;
@@ -17,9 +18,11 @@ namespace VelvoRix.Tests
     {
         private static readonly byte[] Photo = { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2, 3, 0xFF, 0xD9 };
 
-        private static T Open<T>(PageType pageType) where T : class
+        private static T Open<T>(PageType pageType, Action<JObject> change = null) where T : class
         {
             Phone.Start();
+            if (change != null)
+                Phone.RestartServer(change);
             Phone.SignIn("jsmith", "Welcome2024!");
             Phone.Shows<HomeViewModel>();
             var entry = App.MainMenu.MenuItems.Single(x => x.PageType == pageType);
@@ -35,9 +38,9 @@ namespace VelvoRix.Tests
                 .SelectMany(y => y.EmployeeSpendingAccountClaimHistories).SelectMany(h => h.EmployeeClaimRecords).ToList();
         }
 
-        private static ClaimsSummaryViewModel OpenClaims()
+        private static ClaimsSummaryViewModel OpenClaims(Action<JObject> change = null)
         {
-            var vm = Open<ClaimsSummaryViewModel>(PageType.Claims);
+            var vm = Open<ClaimsSummaryViewModel>(PageType.Claims, change);
             Assert.True(Phone.WaitFor(() => !vm.IsBusy && vm.GroupedClaimSummeries.Any()));
             return vm;
         }
@@ -165,6 +168,50 @@ namespace VelvoRix.Tests
                 Assert.Equal(row.Status == "Pending", vm.IsClaimEditable);
                 Assert.Equal(row.ClaimNumber, vm.SelectedClaim.ClaimNumber);
             }
+        }
+
+        [Fact]
+        public void AYearWithSixClaimsShowsSixRowsAndNoEmptyOnes()
+        {
+            OpenClaims(data =>
+            {
+                var claims = (JArray)data.SelectToken("Employees[0].FSAStatementAndClaimHistory[0].EmployeeSpendingAccountClaimHistories[0].EmployeeClaimRecords");
+                foreach (var number in new[] { 1006, 1007 })
+                {
+                    var claim = (JObject)claims[0].DeepClone();
+                    claim["RecordID"] = "e10001-cl" + number;
+                    claim["ClaimNumber"] = number;
+                    claims.Add(claim);
+                }
+            });
+            var groups = ((ITemplatedItemsView<Cell>)Phone.Page.FindByName<ListView>("groupedClaimSummariesList")).TemplatedItems;
+            var shown = Enumerable.Range(0, groups.Count).SelectMany(g => groups.GetGroup(g)).Cast<ViewCell>().Where(c => c.View.IsVisible);
+            Assert.Equal(new[] { 1007, 1006, 1003, 1001, 1004, 1002 }, shown.Select(c => ((ClaimData)c.BindingContext).ClaimNumber));
+        }
+
+        [Fact]
+        public void AServerBreakdownRowIsGivenAnAmountAndTheSubmittedClaimStoresIt()
+        {
+            var vm = NewClaim();
+            var rows = ((ITemplatedItemsView<Cell>)Phone.Elements(Phone.Page).OfType<ListView>().Single(l => l.ItemsSource == vm.Breakdowns)).TemplatedItems;
+            Entry Amount(int row) => Phone.Elements(((ViewCell)rows[row]).View).OfType<Entry>().Single();
+            void TapRow(int row, string key) => Phone.Do(((IButtonController)Phone.Elements(((ViewCell)rows[row]).View).OfType<Button>()
+                .Single(b => b.IsVisible && b.Text == Phone.T(key))).SendClicked);
+            TapRow(0, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownEdit);
+            Phone.Type(Amount(0), "30");
+            TapRow(0, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownSave);
+            TapRow(1, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownEdit);
+            Phone.Type(Amount(1), "99");
+            TapRow(1, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownCancel);
+            Assert.Equal("30", AmountEntry.Text);
+            Assert.False(Amount(0).IsVisible || Amount(1).IsVisible);
+
+            Phone.Type(ReceiptNumberEntry, "R-2002");
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
+            Phone.Shows<ClaimsSummaryViewModel>();
+            Assert.Equal(new[] { ("Consultation", 30.0), ("Treatment", 0.0) },
+                Stored().Single(c => c.ClaimNumber == 1005).EmployeeClaimItemBreakdowns.Select(b => (b.Name, b.Amount)));
         }
 
         [Fact]

@@ -135,6 +135,21 @@ namespace VelvoRix.Tests
         }
 
         [Fact]
+        public void TheBreakdownQuestionDeletesOnDeleteAndKeepsTheRowOnCancel()
+        {
+            var vm = NewClaim();
+            var row = vm.Breakdowns[0];
+            // Taps the row's cross as its button does.
+            void TapCross() => Phone.Do(() => row.RemoveBreakdownCommand.Execute(row.ClaimItemBreakdown_RecordID));
+            TapCross();
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Cancel));
+            Assert.Equal(new[] { "Consultation", "Treatment" }, vm.Breakdowns.Select(b => b.Name));
+            TapCross();
+            Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Delete));
+            Assert.Equal(new[] { "Treatment" }, vm.Breakdowns.Select(b => b.Name));
+        }
+
+        [Fact]
         public void TheYearPickerRegroupsTheClaimsAndDetailsShowBreakdownsAndAttachments()
         {
             var vm = OpenClaims();

@@ -467,7 +467,7 @@ namespace VelvoRix.ViewModels
         /// </summary>
         public async void RemoveBreakdown(string breakdownID)
         {
-            var result = await App.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownDeleteAlert), LocalizationService.Translate(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownDeletePrompt), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Cancel), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Delete));
+            var result = await App.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownDeleteAlert), LocalizationService.Translate(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownDeletePrompt), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Delete), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Cancel));
             if (result)
             {
                 Breakdowns.Remove(Breakdowns.FirstOrDefault(x => x.ClaimItemBreakdown_RecordID == breakdownID));

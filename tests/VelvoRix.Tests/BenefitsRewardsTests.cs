@@ -59,7 +59,7 @@ namespace VelvoRix.Tests
             Assert.Equal(new[] { 78500.0, 2250, 4100 }, slices.Select(s => s.Value));
             Assert.Equal(new[] { "#1e05fc", "#07e024", "#fa7202" }, slices.Select(s => s.Fill.ToString().Replace("#ff", "#")));
             TapRow("RewardsList", rewards.Rewards[0]);
-            Assert.Equal(new[] { "Cash compensation", "Base salary", "Annual bonus", "Benefits" }, rewards.Rewards.Take(4).Select(r => r.ItemName));
+            Assert.Equal(new[] { "Cash compensation $78,500.00", "Base salary $72,000.00", "Annual bonus $6,500.00", "Benefits $2,250.00" }, rewards.Rewards.Take(4).Select(r => r.ItemName + " " + r.ItemValueString));
             Assert.Equal(5 * 65, rewards.RewardsListHeight);
             TapRow("RewardsList", rewards.Rewards[0]);
             Assert.Equal(3, rewards.Rewards.Count);

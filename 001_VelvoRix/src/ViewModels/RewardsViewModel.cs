@@ -506,8 +506,8 @@ namespace VelvoRix.ViewModels
         {
             var s = string.Empty;
             // The full currency format is used only when a colour is set, which only header rows
-            // have; child rows fall back to symbol plus raw value, because {0:N} has no effect on
-            // a string argument.
+            // have; child rows fall back to symbol plus the value as a number with two decimals
+            // and group separators.
             if (!string.IsNullOrWhiteSpace(ItemValue) && !string.IsNullOrWhiteSpace(TextColor))
             {
                 s =  StringHelper.GetCurrencyFormatString(Convert.ToDouble(ItemValue), CurrencySymbol,
@@ -515,7 +515,7 @@ namespace VelvoRix.ViewModels
             }
             else
             {
-                s = CurrencySymbol + string.Format("{0:N}", ItemValue);
+                s = CurrencySymbol + string.Format("{0:N}", Convert.ToDouble(ItemValue));
             }
 
             return s;

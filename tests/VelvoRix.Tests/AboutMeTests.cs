@@ -155,12 +155,14 @@ namespace VelvoRix.Tests
         public void ClosingTheEditDiscardsTheChoicesAndAChosenOptionStaysChosen()
         {
             Phone.Start();
+            Phone.RestartServer(data => data["Employees"][0]["ContactPreferences"]["HomeAddressPreferred"] = false);
             Phone.SignIn("jsmith", "Welcome2024!");
             Phone.Shows<HomeViewModel>();
             var vm = OpenAboutMe();
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Header));
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Edit));
 
+            TapOption(vm.PostalHomeMailCommand);
             TapOption(vm.HomeEmailCommand);
             Assert.True(vm.IsHomeEmailChecked);
             TapOption(vm.WorkEmailCommand);
@@ -172,6 +174,12 @@ namespace VelvoRix.Tests
             Assert.True(vm.IsHomeEmailChecked);
             Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Email_Home) + " john.smith@mail.example", vm.EmployeeEmailPreference);
             Assert.True((bool)Stored()["HomeEmailPreferred"]);
+
+            // A later save without changes stores the server's choices, not the discarded ones.
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Mail_Work), vm.EmployeeMailPreference);
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Edit));
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_SavePreferences));
+            Assert.False((bool)Stored()["HomeAddressPreferred"]);
         }
 
         private static AboutMeViewModel OpenAboutMe()

@@ -1067,8 +1067,8 @@ namespace VelvoRix.ViewModels
                 ShowEmail = App.ClientUiConfig.ProfilePersonalEmailDisplay ? App.ClientUiConfig.ProfilePersonalEmailDisplay : App.ClientUiConfig.ProfileBusinessEmailDisplay ? App.ClientUiConfig.ProfileBusinessEmailDisplay : false;
 
 
-                // All six radio images are reset to unchecked before the fetch, so only the
-                // options set below show as checked. The Is...Checked flags are not reset here.
+                // All six radio images are reset to unchecked before the fetch, and their
+                // Is...Checked flags once it answers, so only the options set below are checked.
                 PostalHomePreferenceChecked = ImageSource.FromResource("VelvoRix.Resources.radiounchecked.png");
                 PostalWorkPreferenceChecked = ImageSource.FromResource("VelvoRix.Resources.radiounchecked.png");
                 EmailHomePreferenceChecked = ImageSource.FromResource("VelvoRix.Resources.radiounchecked.png");
@@ -1081,6 +1081,7 @@ namespace VelvoRix.ViewModels
                 var dto = await EmployeeBenefitsService.GetEmployeeContactPreferences();
                 if (dto != null)
                 {
+                    IsHomePostalMailChecked = IsWorkPostalMailChecked = IsHomeEmailChecked = IsWorkEmailChecked = IsHomePhoneChecked = IsWorkPhoneChecked = false;
                     HomeAddressPreferred = dto.HomeAddressPreferred;
                     HomePhonePreferred = dto.HomePhonePreferred;
                     HomeEmailPreferred = dto.HomeEmailPreferred;

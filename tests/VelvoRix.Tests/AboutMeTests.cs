@@ -43,7 +43,7 @@ namespace VelvoRix.Tests
 
             // Dependants: the first is open; tapping Liam opens him, tapping Emma closes her.
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Dependant_Header));
-            Assert.False(Label(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Dependant_NA)).IsVisible);
+            Assert.False(Label("DependantsList", Phone.T(LocalizationKeys.VelvoRix_AboutMe_Dependant_NA)).IsVisible);
             var emma = (PersonHeaderModel)vm.Dependants[0];
             var liam = vm.Dependants.OfType<PersonHeaderModel>().Single(d => d.PersonalDetails.FirstName == "Liam");
             Assert.Equal("Spouse|Married", emma.Person.Relationship + "|" + emma.Person.PersonalDetails.DepandantMaritalStatus);
@@ -103,9 +103,9 @@ namespace VelvoRix.Tests
             Assert.Empty(vm.Dependants);
             Assert.True(vm.IsDependantsListEmpty);
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Dependant_Header));
-            Assert.True(Label(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Dependant_NA)).IsVisible);
+            Assert.True(Label("DependantsList", Phone.T(LocalizationKeys.VelvoRix_AboutMe_Dependant_NA)).IsVisible);
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Beneficiary_Header));
-            Assert.True(Label(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Beneficiary_NA)).IsVisible);
+            Assert.True(Label("BeneficiariesList", Phone.T(LocalizationKeys.VelvoRix_AboutMe_Beneficiary_NA)).IsVisible);
             Assert.False(vm.IsBeneficiaryAllocationListEmpty);
             Assert.NotEmpty(vm.PersonalItemsList);
             Assert.Empty(Forms.Dialogs);
@@ -185,8 +185,7 @@ namespace VelvoRix.Tests
 
         private static ViewCell Cell(string list, object item)
         {
-            var tabs = Phone.Elements(Phone.Page).OfType<AboutMeTabControl>().Single();
-            var items = ((ITemplatedItemsView<Cell>)tabs.FindByName<ListView>(list)).TemplatedItems;
+            var items = ((ITemplatedItemsView<Cell>)List(list)).TemplatedItems;
             return (ViewCell)items[items.GetGlobalIndexOfItem(item)];
         }
 
@@ -204,7 +203,14 @@ namespace VelvoRix.Tests
             Phone.Do(() => row.GestureRecognizers.OfType<TapGestureRecognizer>().Single().SendTapped(row));
         }
 
-        private static Label Label(string text) => Phone.Elements(Phone.Page).OfType<Label>().Single(l => l.Text == text);
+        private static ListView List(string name) => Phone.Elements(Phone.Page).OfType<AboutMeTabControl>().Single().FindByName<ListView>(name);
+
+        // The label with this text beside the named list (the empty-list messages share texts).
+        private static Label Label(string list, string text)
+        {
+            var parent = List(list).Parent;
+            return Phone.Elements(parent).OfType<Label>().Single(l => l.Parent == parent && l.Text == text);
+        }
 
         private static JObject Stored()
         {

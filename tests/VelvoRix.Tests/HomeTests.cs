@@ -28,7 +28,7 @@ namespace VelvoRix.Tests
             Assert.Equal("Welcome, John", page.FindByName<Label>("NameLabel").Text);
             Assert.Equal(new[] { "Open enrolment", "Wellness account" }, home.CarouselItems.Select(c => c.Heading1));
             var entries = new[] { "About me", "Benefits", "Rewards", "Claims", "Submit a claim", "Claims statement", "Documents",
-                "Notifications", "Settings", "Benefits portal", "Wellness", "Current event", "Renewal", "New joiner" };
+                "Notifications", "Settings", "Benefits portal", "Wellness" };
             // The unread count follows the entry's name once notifications were loaded (here or in an earlier session).
             Assert.Equal(entries, Tiles(page).Select(t => t.Item1.Replace(" (2)", "")));
             Assert.Equal(new[] { "Home" }.Concat(entries).Concat(new[] { "Logout" }), MenuList().Select(m => m.Name.Replace(" (2)", "")));
@@ -73,7 +73,6 @@ namespace VelvoRix.Tests
                 Tuple.Create("Settings", typeof(SettingsViewModel)),
                 Tuple.Create("Benefits portal", typeof(PageDisplayViewModel)),
                 Tuple.Create("Wellness", typeof(ExternalLinkViewModel)),
-                Tuple.Create("Renewal", typeof(PageDisplayViewModel)),
                 Tuple.Create("Home", typeof(HomeViewModel))
             };
 
@@ -91,6 +90,27 @@ namespace VelvoRix.Tests
                     Assert.Equal(item.MenuItemDto.Path, App.DisplayPagePath);
             }
             Assert.Single(Application.Current.MainPage.Navigation.NavigationStack);
+        }
+
+        [Fact]
+        public void EventEntriesShowOnlyWhileTheirEventIsAvailable()
+        {
+            Phone.Start();
+            Phone.SignIn("jsmith", "Welcome2024!");
+            Phone.Shows<HomeViewModel>();
+            var events = new[] { LocalizationKeys.VelvoRix_EnrolmentEligibilities_CurrentEvent, LocalizationKeys.VelvoRix_EnrolmentEligibilities_RenewalEvent,
+                LocalizationKeys.VelvoRix_EnrolmentEligibilities_JoinerEvent }.Select(Phone.T).ToArray();
+            Func<string[]> shown = () => MenuList().Select(m => m.Name).Concat(Tiles((HomeView)Phone.Page).Select(t => t.Item1)).Where(events.Contains).ToArray();
+            Assert.Empty(shown());
+            OpenMenu("Logout");
+
+            Phone.RestartServer(data => data["Employees"][0]["EnrolmentEligibilities"]["RenewalEventAvailable"] = true);
+            Phone.SignIn("jsmith", "Welcome2024!");
+            Phone.Shows<HomeViewModel>();
+            Assert.Equal(new[] { events[1], events[1] }, shown());
+            OpenMenu(events[1]);
+            Phone.Shows<PageDisplayViewModel>();
+            Assert.Equal("Enrolment/Renewal", App.DisplayPagePath);
         }
 
         [Fact]

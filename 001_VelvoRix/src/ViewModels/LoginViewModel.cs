@@ -275,7 +275,7 @@ namespace VelvoRix.ViewModels
             Application.Current.Properties[Constants.AppLogoUrl] = Settings.AppLogoUrl = config.MobileAppLogoURL;
             // ThemeCreator also stores the colour scheme that Bootstrapper reads back.
             App.Theme = ThemeCreator.CreateAppTheme(config);
-            MainMenuViewModel.BuildMenus();
+            await MainMenuViewModel.BuildMenus();
             return true;
         }
     }

@@ -7,6 +7,7 @@ using VelvoRix.DTO;
 using VelvoRix.Helpers;
 using VelvoRix.Infrastructure;
 using VelvoRix.Interfaces;
+using VelvoRix.Interfaces.ServiceInterfaces;
 using VelvoRix.Navigation;
 using VelvoRix.ViewModels.BaseViewModels;
 using Xamarin.Forms;
@@ -36,6 +37,13 @@ namespace VelvoRix.ViewModels.Home
             { MenuItemType.CurrentEventPage, PageType.PageDisplay },
             { MenuItemType.RenewalEventPage, PageType.PageDisplay },
             { MenuItemType.JoinerEventPage, PageType.PageDisplay }
+        };
+
+        private static readonly Dictionary<string, string> EventLabels = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            { MenuItemType.CurrentEventPage, LocalizationKeys.VelvoRix_EnrolmentEligibilities_CurrentEvent },
+            { MenuItemType.RenewalEventPage, LocalizationKeys.VelvoRix_EnrolmentEligibilities_RenewalEvent },
+            { MenuItemType.JoinerEventPage, LocalizationKeys.VelvoRix_EnrolmentEligibilities_JoinerEvent }
         };
 
         private ICollection<MainMenuItem> _menuItems = new List<MainMenuItem>();
@@ -76,12 +84,22 @@ namespace VelvoRix.ViewModels.Home
         /// <summary>
         /// Rebuilds App.MainMenu (every known entry plus Logout) and App.HomePageMenu (the same
         /// entries without Home and Logout) from App.ClientUiConfig.MenuItemDtos, ordered by Row.
-        /// Call it after the client UI config and the theme are loaded.
+        /// An event entry is kept only when the employee's enrolment eligibilities say its event
+        /// is available. Call it after the client UI config and the theme are loaded.
         /// </summary>
-        public static void BuildMenus()
+        public static async Task BuildMenus()
         {
+            var eligibilities = await AutofacConfig.GetConfiguredContainer().Resolve<IEmployeeEnrolmentEligibilitiesService>().GetEmployeeEnrolmentEligibilities()
+                ?? new EmployeeEnrolmentEligibilitiesDTO();
+            var eventsAvailable = new Dictionary<string, bool>(StringComparer.OrdinalIgnoreCase)
+            {
+                { MenuItemType.CurrentEventPage, eligibilities.CurrentEventAvailable },
+                { MenuItemType.RenewalEventPage, eligibilities.RenewalEventAvailable },
+                { MenuItemType.JoinerEventPage, eligibilities.JoinerEventAvailable }
+            };
             var menuItemDtos = (App.ClientUiConfig.MenuItemDtos ?? new List<MenuItemDTO>())
                 .Where(x => x.MenuType != null && PageTypes.ContainsKey(x.MenuType))
+                .Where(x => !eventsAvailable.ContainsKey(x.MenuType) || eventsAvailable[x.MenuType])
                 .OrderBy(x => x.Row)
                 .ToList();
 
@@ -102,7 +120,7 @@ namespace VelvoRix.ViewModels.Home
 
         /// <summary>
         /// Sets the labels of the side menu and the home tiles: the server's menu name, the
-        /// notification count after the notifications entry, and a translated Logout.
+        /// notification count after the notifications entry, and a translated Logout and event labels.
         /// </summary>
         public static void TranslateMenus(IMainMenu mainMenu)
         {
@@ -115,6 +133,10 @@ namespace VelvoRix.ViewModels.Home
                 else if (item.PageType == PageType.Notifications && mainMenu.NotificationsCount > 0)
                 {
                     item.Name = string.Format("{0} ({1})", item.MenuItemDto.MenuName, mainMenu.NotificationsCount);
+                }
+                else if (EventLabels.ContainsKey(item.MenuItemDto.MenuType))
+                {
+                    item.Name = App.LocalizationService.Translate(EventLabels[item.MenuItemDto.MenuType]);
                 }
                 else
                 {

@@ -107,6 +107,7 @@ namespace VelvoRix.Tests
             Phone.RestartServer(data => data["Employees"][0]["EnrolmentEligibilities"]["RenewalEventAvailable"] = true);
             Phone.SignIn("jsmith", "Welcome2024!");
             Phone.Shows<HomeViewModel>();
+            Assert.NotEqual("Logout", Phone.Page.Title);
             Assert.Equal(new[] { events[1], events[1] }, shown());
             OpenMenu(events[1]);
             Phone.Shows<PageDisplayViewModel>();

@@ -185,12 +185,13 @@ namespace VelvoRix.ViewModels.Home
 
         /// <summary>
         /// name is the label that was tapped; the opened page shows it as its header (see Init).
+        /// Logout leaves no header for the next sign-in's Home.
         /// </summary>
         private static async Task OpenPage(PageType pageType, MenuItemDTO menuItemDto, string name)
         {
             var container = AutofacConfig.GetConfiguredContainer();
             var navigator = container.Resolve<INavigationService>();
-            Settings.SelectedMenuName = name;
+            Settings.SelectedMenuName = pageType == PageType.Logout ? string.Empty : name;
 
             switch (pageType)
             {

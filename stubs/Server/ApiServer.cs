@@ -96,7 +96,7 @@ namespace VelvoRix.Stubs.Server
                 ["GET /employee/termsandconditions"] = c => _data["TermsAndConditions"],
                 ["GET /employee/legalcontent"] = c => _data["LegalContent"][c.Query["Category"] ?? ""] ?? NotFound(c),
                 ["POST /employee/termsandcookienoticeaccepted"] = TermsAndCookies,
-                ["POST /employee/privacypolicy"] = c => SetUserFlag(c, "PrivacyPolicyAccepted", "IsAccepted"),
+                ["POST /employee/privacypolicy"] = PrivacyPolicy,
                 ["POST /employee/privacypolicyviewed"] = c => SetUserFlag(c, "PrivacyPolicyViewed", "IsViewed"),
                 ["POST /employee/securityquestions"] = SecurityQuestions,
                 ["POST /employee/defaultsecurityquestions"] = DefaultSecurityQuestions,
@@ -275,6 +275,16 @@ namespace VelvoRix.Stubs.Server
         {
             c.Emp["UserInfo"][field] = c.Body[bodyField ?? field];
             return SaveResult(true);
+        }
+
+        /// <summary>
+        /// The employee who accepts the policy has read it too.
+        /// </summary>
+        private JToken PrivacyPolicy(Call c)
+        {
+            if ((bool?)c.Body["IsAccepted"] == true)
+                c.Emp["UserInfo"]["PrivacyPolicyViewed"] = true;
+            return SetUserFlag(c, "PrivacyPolicyAccepted", "IsAccepted");
         }
 
         private JToken TermsAndCookies(Call c)

@@ -122,13 +122,7 @@ namespace VelvoRix.ViewModels
                     ClientSecret = Settings.ClientSecret,
                     GrantType = Settings.GrantType
                 });
-                // Null comes back on 503; the service has already shown the maintenance alert.
-                if (result == null) return;
-                if (string.IsNullOrEmpty(result.AccessToken))
-                {
-                    await ShowError(result.ErrorDescription ?? LocalizationService.Translate(LocalizationKeys.VelvoRix_ResetPassword_WrongDataError));
-                    return;
-                }
+                if (!await SignedIn(result)) return;
 
                 // Stored as the token refresh and the password reset read them back.
                 App.CryptoServiceManager.InitCrypto(Settings.RSAKeyString);
@@ -176,16 +170,8 @@ namespace VelvoRix.ViewModels
                     Settings.TokenType = (string)properties[Constants.TokenType];
                     Settings.LoginTime = DateTime.UtcNow;
                 }
-                else
-                {
-                    var result = await _authentificationService.RefreshAuthentificationData();
-                    if (result == null) return;
-                    if (string.IsNullOrEmpty(result.AccessToken))
-                    {
-                        await ShowError(result.ErrorDescription ?? LocalizationService.Translate(LocalizationKeys.VelvoRix_ResetPassword_WrongDataError));
-                        return;
-                    }
-                }
+                else if (!await SignedIn(await _authentificationService.RefreshAuthentificationData()))
+                    return;
                 await StartSession();
             }
             catch (Exception ex)
@@ -197,6 +183,18 @@ namespace VelvoRix.ViewModels
                 IsBusy = false;
                 MessagingCenter.Send(Application.Current, "Fingerprint", false);
             }
+        }
+
+        /// <summary>
+        /// False when the server refused the sign-in (its error is shown) or answered 503 (null:
+        /// the service has already shown the maintenance alert).
+        /// </summary>
+        private async Task<bool> SignedIn(LoginInformationDTO result)
+        {
+            if (result == null) return false;
+            if (!string.IsNullOrEmpty(result.AccessToken)) return true;
+            await ShowError(result.ErrorDescription ?? LocalizationService.Translate(LocalizationKeys.VelvoRix_ResetPassword_WrongDataError));
+            return false;
         }
 
         /// <summary>

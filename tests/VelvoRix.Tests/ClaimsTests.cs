@@ -171,6 +171,7 @@ namespace VelvoRix.Tests
             Assert.Equal(new[] { "Canadian dollar 60.00", "Canadian dollar 150.00" }, vm.SelectedClaim.Breakdowns.Select(b => b.AmountString));
             Assert.Equal(60, vm.SelectedClaim.BreakDownHeightRequest);
             Assert.Equal("receipt_0901.jpg", vm.SelectedClaim.Attachments.Single().Name);
+            Assert.Contains(Phone.Elements(Phone.Page).OfType<Label>(), l => l.Text == "05/10/2023");
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.False(vm.IsPopupOpen);
 
@@ -202,6 +203,8 @@ namespace VelvoRix.Tests
             var groups = ((ITemplatedItemsView<Cell>)Phone.Page.FindByName<ListView>("groupedClaimSummariesList")).TemplatedItems;
             var shown = Enumerable.Range(0, groups.Count).SelectMany(g => groups.GetGroup(g)).Cast<ViewCell>().Where(c => c.View.IsVisible);
             Assert.Equal(new[] { 1007, 1006, 1003, 1001, 1004, 1002 }, shown.Select(c => ((ClaimData)c.BindingContext).ClaimNumber));
+            // Receipt dates read in the client's format, day first.
+            Assert.Contains("02/05/2024", Phone.Texts(shown.ElementAt(2)));
         }
 
         [Fact]

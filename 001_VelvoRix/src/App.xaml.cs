@@ -306,7 +306,7 @@ namespace VelvoRix
                 else
                 {
                     MyDateTime = Convert.ToDateTime(_FormattedDateTime);
-                    _FormattedDateTime = MyDateTime.ToString(SetStandardDateFormat(App.LocalizationService.Translate(LocalizationKeys.System_Common_VBDateFormat)) + " hh:mm:ss");
+                    _FormattedDateTime = MyDateTime.ToString(SetStandardDateFormat(App.LocalizationService.Translate(LocalizationKeys.System_Common_VBDateFormat)) + " HH:mm:ss");
 
                     //eg 15/10/2017 04:18:00 
                 }

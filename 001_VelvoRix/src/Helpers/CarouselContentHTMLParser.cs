@@ -38,7 +38,7 @@ namespace VelvoRix.Helpers
                     {
                         tagtype = TagType.H3;
                     }
-                    else if (domelement[0].ToLower().IndexOf("<h43") > -1)
+                    else if (domelement[0].ToLower().IndexOf("<h4") > -1)
                     {
                         tagtype = TagType.H4;
                     }
@@ -51,10 +51,10 @@ namespace VelvoRix.Helpers
                             {
                                 // The Length > 3 check keeps Substring(0, 4) in range. If more
                                 // than one token starts with "href", the last one sets the URL,
-                                // which is stored lowercased with quotes removed.
+                                // which is stored with quotes and any trailing '>' removed.
                                 if (str.ToLower().Substring(0, 4) == "href")
                                 {
-                                    url = str.ToLower().Replace("href=", "").Replace("\"", "");
+                                    url = str.Substring(str.ToLower().StartsWith("href=") ? 5 : 0).Replace("\"", "").TrimEnd('>');
                                 }
                             }
                         }
@@ -70,7 +70,7 @@ namespace VelvoRix.Helpers
                         // This consumes the tag and the entry after it as its text. The loop's own
                         // increment then skips a third entry, normally the closing tag.
                         contenttag = contentlist[i++];
-                        text = contentlist[i++];
+                        text = i < contentlist.Count ? contentlist[i++] : "";
                         
                         returnlist.Add(new CarouselHTMLContent { Tagtype = tagtype, TagContent = contenttag, URL = url, Text = text});
 

@@ -808,7 +808,7 @@ namespace VelvoRix.Helpers
         /// </summary>
         public static long AppTimeout
         {
-            get { return AppSettings.GetValueOrDefault(nameof(AppTimeout), 20); }
+            get { return AppSettings.GetValueOrDefault(nameof(AppTimeout), 20L); }
             set { AppSettings.AddOrUpdateValue(nameof(AppTimeout), value); }
         }
 

@@ -18,11 +18,11 @@ namespace VelvoRix.Services
     {
         public EmployeeBenefitsService()
         {
-            Uri = new System.Uri(string.Format(Settings.SaveEmployeeContactPreferences));
+            Uri = new System.Uri(string.Format(Settings.SaveEmployeeContactPreferences, Settings.ContentCategory));
         }
         public async Task<APIResultDTO<SaveObjectResultDTO>> SaveEmployeeContactPreferences(ContactPreferencesDTO contactPreferencesDTO)
         {
-            Uri = new System.Uri(string.Format(Settings.SaveEmployeeContactPreferences));
+            Uri = new System.Uri(string.Format(Settings.SaveEmployeeContactPreferences, Settings.ContentCategory));
 
             HttpResponseMessage responseMessage = await PostGenericDataAsJson(contactPreferencesDTO);
             string strServiceResponse = await responseMessage.Content.ReadAsStringAsync();
@@ -32,8 +32,7 @@ namespace VelvoRix.Services
 
         public async Task<ContactPreferencesDTO> GetEmployeeContactPreferences()
         {
-            // ContentCategory fills a {0} placeholder in the setting. The save call formats the
-            // same setting with no argument.
+            // ContentCategory fills a {0} placeholder in the setting, as in the save call.
             Uri = new System.Uri(string.Format(Settings.SaveEmployeeContactPreferences, Settings.ContentCategory));
 
             return await GetGenericData<ContactPreferencesDTO>();

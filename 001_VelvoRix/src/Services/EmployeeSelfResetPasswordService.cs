@@ -22,8 +22,8 @@ namespace VelvoRix.Services
             try
             { 
                 // The password is wrapped in quotes so the body is sent as a JSON string literal.
-                // Quotes or backslashes in it are not escaped.
-                string strServiceResponse = await (await PostGenericDataAsJson("\"" + newPassword + "\"")).Content.ReadAsStringAsync();
+                // Quotes or backslashes in it are escaped by the JSON serializer.
+                string strServiceResponse = await (await PostGenericDataAsJson(JsonConvert.SerializeObject(newPassword))).Content.ReadAsStringAsync();
 
                 // Any failure, network or parse, is swallowed and an empty SaveObjectResultDTO is
                 // returned.

@@ -128,11 +128,12 @@ namespace VelvoRix.Services
 
                 response = await Client.PostAsync(Uri, postContent).ConfigureAwait(false);
                 // Unlike GET, the refresh outcome is not inspected here, and the retry is always
-                // sent. The same content object is posted a second time.
+                // sent. A new content object with the same body is posted the second time.
                 if (!response.IsSuccessStatusCode && response.StatusCode == System.Net.HttpStatusCode.Unauthorized)
                 {
                     await App.AuthentificationService.RefreshAuthentificationData();
                     AddAuthorizationHeader();
+                    postContent = new StringContent(jsonData, Encoding.UTF8, "application/json");
                     response = await Client.PostAsync(Uri, postContent).ConfigureAwait(false);
                 }
                 else if (!response.IsSuccessStatusCode && response.StatusCode == System.Net.HttpStatusCode.ServiceUnavailable)

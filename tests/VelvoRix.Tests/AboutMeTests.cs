@@ -95,6 +95,7 @@ namespace VelvoRix.Tests
             {
                 data["Employees"][0]["Dependent"] = new JArray();
                 data["Employees"][0]["Beneficiary"] = new JArray();
+                data["Employees"][0]["Allocation"][0]["RecordEffective"] = "2024-01-01 13:30:00";
             });
             Phone.SignIn("jsmith", "Welcome2024!");
             Phone.Shows<HomeViewModel>();

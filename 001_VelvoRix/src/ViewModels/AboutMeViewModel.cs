@@ -1110,12 +1110,14 @@ namespace VelvoRix.ViewModels
                     if (HomeAddressPreferred)
                     {
                         IsHomePostalMailChecked = true;
+                        IsWorkPostalMailChecked = false;
                         PostalHomePreferenceChecked = ImageSource.FromResource("VelvoRix.Resources.radiochecked.png");
                         EmployeeMailPreference = LocalizationService.Translate(LocalizationKeys.VelvoRix_AboutMe_Preferences_Mail_Home);
                     }
                     else
                     {
                         IsWorkPostalMailChecked = true;
+                        IsHomePostalMailChecked = false;
                         PostalWorkPreferenceChecked = ImageSource.FromResource("VelvoRix.Resources.radiochecked.png");
                         EmployeeMailPreference = LocalizationService.Translate(LocalizationKeys.VelvoRix_AboutMe_Preferences_Mail_Work);
                     }
@@ -1242,7 +1244,7 @@ namespace VelvoRix.ViewModels
                                     string.IsNullOrWhiteSpace(beneficiaryDto.LastName)
                                         ? LocalizationService.Translate(LocalizationKeys.VelvoRix_AboutMe_NA)
                                         : beneficiaryDto.LastName,
-                                DateOfBirth = DateTime.ParseExact(beneficiaryDto.DOB, "yyyy-MM-dd hh:mm:ss",
+                                DateOfBirth = DateTime.ParseExact(beneficiaryDto.DOB, "yyyy-MM-dd HH:mm:ss",
                                     CultureInfo.InvariantCulture),
                                 Gender =
                                     string.IsNullOrWhiteSpace(beneficiaryDto.Gender)
@@ -1363,7 +1365,7 @@ namespace VelvoRix.ViewModels
                                 PersonalDetails = new PersonalDetailsViewModel()
                                 {
                                     LineRecordId = string.IsNullOrWhiteSpace(allocation.Line_RecordID) ? LocalizationService.Translate(LocalizationKeys.VelvoRix_AboutMe_NA) : allocation.Line_RecordID,
-                                    EffectiveDate = DateTime.ParseExact(allocation.RecordEffective, "yyyy-MM-dd hh:mm:ss", CultureInfo.InvariantCulture),
+                                    EffectiveDate = DateTime.ParseExact(allocation.RecordEffective, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                                     AllocationBeneficiary = allocation.AllocationBeneficiaries.ToList(),
                                     PrimeryBeneficiary = string.IsNullOrWhiteSpace(primBenef) ? LocalizationService.Translate(LocalizationKeys.VelvoRix_AboutMe_NA) : primBenef,
                                     ContingentBeneficiary = contBenef,
@@ -1383,10 +1385,10 @@ namespace VelvoRix.ViewModels
                         {
                             allocationHeader.IsHeader = true;
                             allocationHeader.ExpandCommand = new Command(() => ExpandBeneficiaryAllocationCommand.Execute(allocationHeader));
-                            // This drops every remaining id that contains the current id as a
-                            // substring, not only the exact match. It also materialises the list,
+                            // This drops only the remaining id that exactly matches the current id.
+                            // It also materialises the list,
                             // so the deferred query is not evaluated again on each Contains call.
-                            distLines = distLines.Where(x => !x.Contains(allocation.Line_RecordID)).ToList();
+                            distLines = distLines.Where(x => x != allocation.Line_RecordID).ToList();
 
                             // Only the first line's header starts expanded. Its detail row is
                             // added just below it, and the pruning loop further down keeps that
@@ -1525,7 +1527,7 @@ namespace VelvoRix.ViewModels
                                     ? LocalizationService.Translate(LocalizationKeys.VelvoRix_AboutMe_NA)
                                     : dependentDto.LastName,
                             DateOfBirth =
-                                DateTime.ParseExact(dependentDto.DOB, "yyyy-MM-dd hh:mm:ss",
+                                DateTime.ParseExact(dependentDto.DOB, "yyyy-MM-dd HH:mm:ss",
                                     CultureInfo.InvariantCulture),
                             Gender =
                                 string.IsNullOrWhiteSpace(dependentDto.Gender)
@@ -1546,7 +1548,7 @@ namespace VelvoRix.ViewModels
                                     : dependentDto.LookupNationalIDType_Name,
                             DependantDateOfMarriage =
                                 !string.IsNullOrEmpty(dependentDto.DOM)
-                                    ? (DateTime?)DateTime.ParseExact(dependentDto.DOM, "yyyy-MM-dd hh:mm:ss",
+                                    ? (DateTime?)DateTime.ParseExact(dependentDto.DOM, "yyyy-MM-dd HH:mm:ss",
                                         CultureInfo.InvariantCulture)
                                     : null,
                             LocalizationService = LocalizationService,
@@ -1662,7 +1664,7 @@ namespace VelvoRix.ViewModels
                                 string.IsNullOrWhiteSpace(employee.LastName)
                                     ? LocalizationService.Translate(LocalizationKeys.VelvoRix_AboutMe_NA)
                                     : employee.LastName,
-                            DateOfBirth = DateTime.ParseExact(employee.DOB, "yyyy-MM-dd hh:mm:ss",
+                            DateOfBirth = DateTime.ParseExact(employee.DOB, "yyyy-MM-dd HH:mm:ss",
                                 CultureInfo.InvariantCulture),
                             Gender =
                                 string.IsNullOrWhiteSpace(employee.Gender)
@@ -1784,7 +1786,7 @@ namespace VelvoRix.ViewModels
                     {
                         EmployeeId = string.IsNullOrWhiteSpace(employee.EmployeeNumberID) ? LocalizationService.Translate(LocalizationKeys.VelvoRix_AboutMe_NA) : employee.EmployeeNumberID,
                         PayrollGroup = string.IsNullOrWhiteSpace(employee.PayRollGroup) ? LocalizationService.Translate(LocalizationKeys.VelvoRix_AboutMe_NA) : theString,
-                        HireDate = employee.DateOfHire == null ? (DateTime?)null : DateTime.ParseExact(employee.DateOfHire, "yyyy-MM-dd hh:mm:ss", CultureInfo.InvariantCulture),
+                        HireDate = employee.DateOfHire == null ? (DateTime?)null : DateTime.ParseExact(employee.DateOfHire, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                         BaseSalary = employee.SalaryBaseAmount.GetValueOrDefault(),
                         TargetAnnualIncome = (employee.MiscCompensation1 ?? employee.MiscCompensation2) ?? (employee.MiscCompensation3 ?? employee.MiscCompensation4) ?? employee.MiscCompensation5.GetValueOrDefault(),
                         BaseSalaryCurrency = employee.SalaryBaseCurrencySymbol,
@@ -1887,10 +1889,8 @@ namespace VelvoRix.ViewModels
                     // expand. A single dependant gets no such row.
                     if (DependentsList.Count() > 1)
                     {
-                        // DOB must still match "yyyy-MM-dd hh:mm:ss", because BuildDependants
+                        // DOB must still match "yyyy-MM-dd HH:mm:ss", because BuildDependants
                         // parses every DOB with ParseExact and any failure aborts the whole build.
-                        // "hh" is a 12-hour field that accepts only 01 to 12, so "12:00:00" parses
-                        // as midnight, while an hour such as 13 would throw.
                         DependentsList.Add(new DependentDTO {
                             FirstName= "",
                             LastName= "",

@@ -163,12 +163,15 @@ namespace VelvoRix.Tests
             OpenDocuments();
             var add = OpenAddDocument("Eye exam", "Receipt for new glasses");
 
-            // Medical receipt allows 2 MB; the photo's data is larger once encoded.
-            PickPhoto(new byte[1600000]);
+            // Medical receipt allows 2 MB of the photo's own bytes.
+            PickPhoto(new byte[2200000]);
             var dialog = Phone.Dialog();
             Assert.Equal((Phone.T(LocalizationKeys.VelvoRix_Common_Error), Phone.T(LocalizationKeys.VelvoRix_Document_MaxFileSizeError) + " 2 MB"), (dialog.Title, dialog.Message));
             Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.Empty(add.Attachments);
+            PickPhoto(new byte[1600000]);
+            Assert.Empty(Forms.Dialogs);
+            Phone.Do(() => add.RemoveAttachment(Assert.Single(add.Attachments).Name));
 
             // Tax forms take pdf files only.
             SelectType("Tax form");

@@ -199,8 +199,6 @@ namespace VelvoRix.ViewModels
         {
             try
             {
-                var data = JsonConvert.SerializeObject(attachment.Data);
-
                 // Attachments are only accepted once a type is selected, because the extension and
                 // size rules come from that type. Without a selection the call does nothing.
                 if (!string.IsNullOrEmpty(Data.SelectedCorrespondenceTypeName))
@@ -225,12 +223,12 @@ namespace VelvoRix.ViewModels
                         }
                     }
 
-                    // Size limit is in megabytes and is checked against the length of the JSON
-                    // text of the data, not the raw byte count. Example: MaxSize 2 allows up to 2
-                    // * 1048576 = 2097152 characters. A null or non-positive MaxSize disables the
+                    // Size limit is in megabytes and is checked against the raw byte count of
+                    // the data. Example: MaxSize 2 allows up to 2
+                    // * 1048576 = 2097152 bytes. A null or non-positive MaxSize disables the
                     // check.
                     if (selectedType.MaxSize != null && selectedType.MaxSize > 0 &&
-                        data.Length > selectedType.MaxSize * 1048576)
+                        attachment.Data.Length > selectedType.MaxSize * 1048576)
                     {
                         App.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(
                             LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Error),
@@ -295,8 +293,7 @@ namespace VelvoRix.ViewModels
             // name of "Invoice" with extension "png" is sent as "Invoice.png".
             newCorrespondenceDoc.FileExt = "." + attachment.Extension;
             newCorrespondenceDoc.MIMEType = "image/jpeg";
-            // FileSize is the raw byte count, while the size check used the length of the JSON
-            // text.
+            // FileSize is the raw byte count, the same measure the size check used.
             newCorrespondenceDoc.FileSize = attachment.Data.Length;
             newCorrespondenceDoc.FileName += newCorrespondenceDoc.FileExt;
 

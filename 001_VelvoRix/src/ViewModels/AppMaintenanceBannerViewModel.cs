@@ -45,10 +45,10 @@ namespace VelvoRix.ViewModels
             var _AppMaintenanceBannerDTO = new AppMaintenanceBannerDTO();
             List<CustomResourceStringTypeDTO> _CustomResourceStringTypeDTOList = new List<CustomResourceStringTypeDTO>();
 
-            _CustomResourceStringTypeDTOList = await _LocalizationService.GetCustomResourcesStringTypes();
+            _CustomResourceStringTypeDTOList = await _LocalizationService.GetCustomResourcesStringTypes() ?? new List<CustomResourceStringTypeDTO>();
 
-            // When the custom list is null, the header, body and button texts are all left unset,
-            // so the alert gets no custom or translated text.
+            // When the custom list is null it is treated as empty, so the header, body and button
+            // texts fall back to their built-in translations.
             if (_CustomResourceStringTypeDTOList != null)
             {
                 _AppMaintenanceBannerDTO.VelvoRix_MaintenanceBanner_Header = string.IsNullOrWhiteSpace(_CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_MaintenanceBanner_Header)?.ResourceStringValue) ? Convert.ToString(_LocalizationService.Translate(LocalizationKeys.VelvoRix_MaintenanceBanner_Header)) : Convert.ToString(_CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_MaintenanceBanner_Header).ResourceStringValue);

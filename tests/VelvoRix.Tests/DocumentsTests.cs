@@ -121,6 +121,8 @@ namespace VelvoRix.Tests
             Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Yes));
             Assert.Empty(vm.CorrespondenceDocuments);
             Assert.Equal(new[] { "Dental receipt", "Benefits confirmation" }, StoredNames());
+            Phone.Type(search, "");
+            Assert.Equal(new[] { "Dental receipt", "Benefits confirmation" }, vm.CorrespondenceDocuments.Select(d => d.DocumentName));
         }
 
         [Fact]

@@ -67,11 +67,33 @@ namespace VelvoRix.ViewModels
                     {
                         // The server delete is awaited before the local list changes. If it
                         // throws, the item stays in the list.
-                        await CorrespondenceService.DeleteCorrespondenceDocument(document.DocumentRecordId);
+                        bool error = false;
+                        try
+                        {
+                            await CorrespondenceService.DeleteCorrespondenceDocument(document.DocumentRecordId);
+                        }
+                        catch (Exception)
+                        {
+                            error = true;
+                        }
+
+                        if (error)
+                        {
+                            await Application.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(
+                                LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Error),
+                                string.Empty,
+                                LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
+                            return;
+                        }
 
                         // The property notifications follow the removal, so the view and the
                         // empty-state flags reflect the new count.
                         this.CorrespondenceDocuments.Remove(document);
+                        CorrespondenceDocumentDTO removedDto = this.CorrespondenceDocumentDtos?.FirstOrDefault(x => x.Document_RecordID == document.DocumentRecordId);
+                        if (removedDto != null)
+                        {
+                            this.CorrespondenceDocumentDtos.Remove(removedDto);
+                        }
                         this.OnPropertyChanged(nameof(this.CorrespondenceDocuments));
                         this.CorrespondenceDocuments.RiseCollectionChanged();
                         this.OnPropertyChanged(nameof(this.IsEmpty));
@@ -99,8 +121,11 @@ namespace VelvoRix.ViewModels
                     _searchText = value;
                     // Every change of the search text rebuilds the list from the cached DTOs
                     // without calling the service again. If the text is set before LoadData has
-                    // filled CorrespondenceDocumentDtos, the rebuild throws.
-                    this.BuildCorrespondenceDocuments(this.CorrespondenceDocumentDtos);
+                    // filled CorrespondenceDocumentDtos, the rebuild is skipped.
+                    if (this.CorrespondenceDocumentDtos != null)
+                    {
+                        this.BuildCorrespondenceDocuments(this.CorrespondenceDocumentDtos);
+                    }
                 }
             }
         }

@@ -452,8 +452,8 @@ namespace VelvoRix.ViewModels.FirstTimeLogin
                             Answer5 = res[4].AnswerText,
                             Questions = GetSelectedQuestions()
                         });
-                        // Reset only on the success path of the await; if the save throws, the
-                        // catch leaves IsBusy set.
+                        // Reset here on the success path of the await; if the save throws, the
+                        // catch resets it.
                         IsBusy = false;
 
                         // Success needs a saved flag and no alerts or errors; anything else is
@@ -490,18 +490,19 @@ namespace VelvoRix.ViewModels.FirstTimeLogin
             }
             catch (Exception e)
             {
-
+                IsBusy = false;
+                await Application.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert("", e.Message, LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
             }
         }
 
         /// <summary>
-        /// Shows only the first error message; with alerts but no errors the index throws.
+        /// Shows only the first error message; with alerts but no errors the first alert is shown.
         /// </summary>
         public async Task ShowAlertAndRedirect(SaveResultTypeDTO result)
         {
             if (result != null)
             {
-                await Application.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert("", result.ErrorMessages[0], LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
+                await Application.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert("", result.ErrorMessages.FirstOrDefault() ?? result.AlertMessages.FirstOrDefault(), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
             }
 
         }

@@ -604,10 +604,14 @@ namespace VelvoRix.ViewModels.FirstTimeLogin
 
                 IsBusy = false;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Any failure leaves both items disabled and only clears the busy flag.
+                // Any failure leaves both items disabled, clears the busy flag and shows an error alert.
                 IsBusy = false;
+                await Application.Current.MainPage.Navigation.NavigationStack.Last()
+                       .DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Error),
+                                     ex.Message,
+                                     LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
             }
         }
         #endregion

@@ -264,8 +264,8 @@ namespace VelvoRix.ViewModels
         /// </summary>
         void BuildNotifications(IEnumerable<NotificationDTO> notificationsDtos) {
             Notifications.Clear();
-            // Unlike the delete handler, this count includes deleted items that are still unread.
-            MainMenu.NotificationsCount = NotificationDtos.Count(x => x.Read == false);
+            // As in the delete handler, deleted items are left out of the unread count.
+            MainMenu.NotificationsCount = NotificationDtos.Count(x => x.Read == false && x.Deleted == false);
             App.MainMenu.NotificationsCount = MainMenu.NotificationsCount;
             TranslateMainMenu();
 

@@ -86,6 +86,11 @@ namespace VelvoRix.Tests
 
             Phone.SignIn("mchen", "FirstLogin1");
             policy = Phone.Shows<PrivacyPolicyViewModel>();
+            // With the server out of reach, Accept shows the error and can be tapped again.
+            Phone.Server.Stop();
+            Phone.Tap(policy.LocalizationService.Translate(LocalizationKeys.VelvoRix_PrivacyPolicy_Accept));
+            Phone.Answer(Phone.Dialog().Buttons.Single());
+            Phone.RestartServer();
             Phone.Tap(policy.LocalizationService.Translate(LocalizationKeys.VelvoRix_PrivacyPolicy_Accept));
 
             Phone.Shows<SecurityQuestionsViewModel>();

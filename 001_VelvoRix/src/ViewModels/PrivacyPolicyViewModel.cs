@@ -60,11 +60,12 @@ namespace VelvoRix.ViewModels
                         PrivacyPolicyViewed = true;
                         await NavigateToHome();
                     }
-                    // On an exception IsBusy is never reset, so later taps on Accept, Ok or
-                    // loading are ignored.
+                    // On an exception IsBusy is reset in the catch below, so later taps on Accept,
+                    // Ok or loading still work.
                     IsBusy = false;
                 }
                 catch(Exception ex) {
+                    IsBusy = false;
                     await Application.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Error),
                         ex.Message, LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
                 }
@@ -84,6 +85,7 @@ namespace VelvoRix.ViewModels
                     IsBusy = false;
                 }
                 catch(Exception ex) {
+                    IsBusy = false;
                     await Application.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Error),
                         ex.Message, LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
                 }
@@ -177,6 +179,7 @@ namespace VelvoRix.ViewModels
             }
             catch (Exception ex)
             {
+                IsBusy = false;
                 await Application.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Error),
                         ex.Message, LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
             }

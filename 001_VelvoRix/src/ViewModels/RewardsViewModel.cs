@@ -304,11 +304,10 @@ namespace VelvoRix.ViewModels
                                     }
                                 }
 
-                                // The check looks at any group with table headers, but the loop
-                                // below reads only the first group's table, which must therefore
-                                // be non-null.
-                                if (tRSComponentInfoTypeDto.TRSDataItemGroupInfoType.Any(x =>
-                                    x.TRSDataItemTableData != null && x.TRSDataItemTableData.HeaderRow.Any()))
+                                // The check and the loop below both read only the first group's
+                                // table, which must be non-null and have header rows.
+                                if (tRSComponentInfoTypeDto.TRSDataItemGroupInfoType[0].TRSDataItemTableData != null &&
+                                    tRSComponentInfoTypeDto.TRSDataItemGroupInfoType[0].TRSDataItemTableData.HeaderRow.Any())
                                 {
                                     foreach (var itemHeaderRow in tRSComponentInfoTypeDto
                                         .TRSDataItemGroupInfoType[0].TRSDataItemTableData.HeaderRow.ToList())

@@ -7,6 +7,8 @@ namespace VelvoRix.Views.CustomControls
 {
     public partial class AboutMeBeneficiaryCell : ViewCell
     {
+        private INotifyPropertyChanged boundViewModel;
+
         public AboutMeBeneficiaryCell()
         {
             InitializeComponent();
@@ -14,11 +16,18 @@ namespace VelvoRix.Views.CustomControls
             // The binding context must implement INotifyPropertyChanged, or the cast throws.
             this.BindingContextChanged += (s, e) =>
             {
+                if (boundViewModel != null)
+                {
+                    boundViewModel.PropertyChanged -= AboutMeBeneficiaryCellChanged;
+                    boundViewModel = null;
+                }
+
                 if (BindingContext != null)
                 {
                     var viewModel = (INotifyPropertyChanged)BindingContext;
 
                     viewModel.PropertyChanged += AboutMeBeneficiaryCellChanged;
+                    boundViewModel = viewModel;
                 }
             };
         }

@@ -7,6 +7,8 @@ namespace VelvoRix.Views.CustomControls
 {
     public partial class AboutMeDependantCell : ViewCell
     {
+        private INotifyPropertyChanged boundViewModel;
+
         public AboutMeDependantCell()
         {
             InitializeComponent();
@@ -14,11 +16,18 @@ namespace VelvoRix.Views.CustomControls
             // The binding context must implement INotifyPropertyChanged, or the cast throws.
             this.BindingContextChanged += (s, e) =>
             {
+                if (boundViewModel != null)
+                {
+                    boundViewModel.PropertyChanged -= AboutMeDependantCellChanged;
+                    boundViewModel = null;
+                }
+
                 if (BindingContext != null)
                 {
                     var viewModel = (INotifyPropertyChanged)BindingContext;
 
                     viewModel.PropertyChanged += AboutMeDependantCellChanged;
+                    boundViewModel = viewModel;
                 }
             };
         }

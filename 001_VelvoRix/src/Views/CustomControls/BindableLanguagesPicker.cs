@@ -44,6 +44,8 @@ namespace VelvoRix.Views.CustomControls
 
         public event EventHandler<SelectedItemChangedEventArgs> ItemSelected;
 
+        bool isUpdatingItems;
+
         public BindableLanguagesPicker()
         {
             this.SelectedIndexChanged += (o,e) => {
@@ -63,7 +65,7 @@ namespace VelvoRix.Views.CustomControls
                         i++;
                     }
                 }
-                else
+                else if (!this.isUpdatingItems)
                 {
                     // Without a valid row or items, the selection becomes an empty pair.
                     this.SelectedItem = new KeyValuePair<string, string>(String.Empty, String.Empty);
@@ -97,6 +99,7 @@ namespace VelvoRix.Views.CustomControls
             // Setting the source to null after a list keeps the old rows shown.
             if (Equals(newValue, null) && !Equals(oldValue, null))
                 return;
+            picker.isUpdatingItems = true;
             picker.Items.Clear();
             if (!Equals(newValue, null))
             {
@@ -106,6 +109,7 @@ namespace VelvoRix.Views.CustomControls
                     picker.Items.Add(item.ToString());
                 }
             }
+            picker.isUpdatingItems = false;
             picker.InternalUpdateSelectedIndex();
         }
 

@@ -8,6 +8,7 @@ namespace VelvoRix.Views
     public partial class PageDisplayView : BaseContentPage
     {
         private bool timerFlag;
+        private int timerGeneration;
 
         /// <summary>
         /// Page hosting an embedded browser for the view model's Url, with a busy indicator cleared
@@ -47,6 +48,35 @@ namespace VelvoRix.Views
             base.OnAppearing();
             ((Interfaces.IViewModel)BindingContext)?.SetSelectedMenuItem();
             InitializeMenu();
+            if (timerFlag)
+            {
+                StartBusyTimer();
+            }
+        }
+
+        protected override void OnDisappearing()
+        {
+            base.OnDisappearing();
+            timerGeneration++;
+        }
+
+        private void StartBusyTimer()
+        {
+            var generation = timerGeneration;
+            Device.StartTimer(TimeSpan.FromSeconds(20), () =>
+            {
+                if (generation != timerGeneration)
+                {
+                    return false;
+                }
+
+                if (BindingContext is PageDisplayViewModel viewModel)
+                {
+                    viewModel.IsBusy = false;
+                }
+
+                return true;
+            });
         }
 
         private void WebView_Navigating(object sender, WebNavigatingEventArgs e)
@@ -56,17 +86,12 @@ namespace VelvoRix.Views
 
         private void WebView_Navigated(object sender, WebNavigatedEventArgs e)
         {
-            // The flag ensures one timer per page; the callback returns true, so every 20 seconds
+            // The flag ensures one timer per page; while the page is shown, every 20 seconds
             // it clears IsBusy again.
             if (timerFlag == false)
             {
                 timerFlag = true;
-                Device.StartTimer(TimeSpan.FromSeconds(20), () =>
-                {
-                    ((PageDisplayViewModel) BindingContext).IsBusy = false;
-
-                    return true;
-                });
+                StartBusyTimer();
             }
 
             if (Device.RuntimePlatform == Device.iOS)

@@ -83,6 +83,11 @@ namespace VelvoRix.Android
                     }
                 }
                 
+                if (timestamper == null)
+                {
+                    return;
+                }
+
                 var cont = timestamper.GetFormattedTimestamp();
                 Log.Debug(TAG, cont);
 
@@ -185,9 +190,8 @@ namespace VelvoRix.Android
 
             // Enlist this instance of the service as a foreground service
             StartForeground(10000, notification);
-            // The foreground state and its notification are dropped right after being set, so the
-            // service continues as a plain started service.
-            StopForeground(true);
+            // The foreground state and its notification stay in place until the service is
+            // stopped.
         }
 
         PendingIntent BuildIntentToShowMainActivity()

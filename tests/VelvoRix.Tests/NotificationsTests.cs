@@ -145,6 +145,7 @@ namespace VelvoRix.Tests
         {
             Phone.Start();
             var service = Assert.IsType<ForegroundService>(Context.RunningServices[typeof(ForegroundService)]);
+            Assert.True(((global::Android.App.NotificationManager)service.GetSystemService(Context.NotificationService)).Active.ContainsKey(10000));
             var broadcasts = LocalBroadcastManager.GetInstance(null).Sent;
             Phone.Do(() =>
             {

@@ -56,16 +56,17 @@ namespace VelvoRix.Android
 
         public ProvisioningLoginInformationDTO Login(ProvisioningLoginDTO loginDto)
         {
+            if (loginDto == null) { loginDto = defaultLoginDto; }
             var sessionCredentials = new SessionCredentialsMobile();
-            sessionCredentials.Password = "<password-hash>";
-            sessionCredentials.UserName = "template.demo.user";
-            sessionCredentials.Env = "Wed Jul 27 2016";
-            sessionCredentials.PreferredCulture = "";
-            sessionCredentials.ScreenX = 0;
-            sessionCredentials.ScreenY = 0;
+            sessionCredentials.Password = loginDto.Password;
+            sessionCredentials.UserName = loginDto.UserName;
+            sessionCredentials.Env = loginDto.Env;
+            sessionCredentials.PreferredCulture = loginDto.PreferredCulture;
+            sessionCredentials.ScreenX = loginDto.ScreenX;
+            sessionCredentials.ScreenY = loginDto.ScreenY;
             sessionCredentials.SecurityAnswers = new KeyValuePairOfInt32String[] { };
-            sessionCredentials.Tenant_RecordID = new System.Guid("00000000-0000-0000-0000-000000000000");
-            sessionCredentials.UserName = "demo.user";
+            sessionCredentials.Tenant_RecordID = loginDto.Tenant_RecordID;
+            sessionCredentials.UserName = loginDto.UserName;
 
             var serviceCredentials = new ServiceCredentials()
             {
@@ -73,7 +74,7 @@ namespace VelvoRix.Android
                 Password = "<service-password>"
             };
 
-            //send with no provisioning login dto for initial login info
+            //send with the caller's login data for initial login info
             var returnValue =_serviceProvisioning.Login(serviceCredentials, sessionCredentials);
 
             // Copies the login result field by field. A field added to the service response is not
@@ -97,16 +98,17 @@ namespace VelvoRix.Android
 
         public ProvisioningClientUIConfigurationTypeDTO GetClientUIConfiguration(ProvisioningLoginDTO loginDto)
         {
+            if (loginDto == null) { loginDto = defaultLoginDto; }
             var sessionCredentials = new SessionCredentialsMobile();
-            sessionCredentials.Password = "<password-hash>";
-            sessionCredentials.UserName = "template.demo.user";
-            sessionCredentials.Env = "Wed Jul 27 2016";
-            sessionCredentials.PreferredCulture = "";
-            sessionCredentials.ScreenX = 0;
-            sessionCredentials.ScreenY = 0;
+            sessionCredentials.Password = loginDto.Password;
+            sessionCredentials.UserName = loginDto.UserName;
+            sessionCredentials.Env = loginDto.Env;
+            sessionCredentials.PreferredCulture = loginDto.PreferredCulture;
+            sessionCredentials.ScreenX = loginDto.ScreenX;
+            sessionCredentials.ScreenY = loginDto.ScreenY;
             sessionCredentials.SecurityAnswers = new KeyValuePairOfInt32String[] { };
-            sessionCredentials.Tenant_RecordID = new System.Guid("00000000-0000-0000-0000-000000000000");
-            sessionCredentials.UserName = "demo.user";
+            sessionCredentials.Tenant_RecordID = loginDto.Tenant_RecordID;
+            sessionCredentials.UserName = loginDto.UserName;
 
             var serviceCredentials = new ServiceCredentials()
             {
@@ -114,7 +116,7 @@ namespace VelvoRix.Android
                 Password = "<service-password>"
             };
 
-            //send with no provisioning login dto for initial login info
+            //send with the caller's login data for initial login info
             var validateLogin =_serviceProvisioning.Login(serviceCredentials, sessionCredentials);
             // This request depends on the login just above: its tenant and employee IDs are passed
             // on as strings.

@@ -288,7 +288,7 @@ namespace VelvoRix.Tests
         {
             var vm = NewClaim();
             Assert.Equal(2097152, vm.SubmitClaimData.AttachmentMaxFileSize);
-            Attach(new byte[1600000], LocalizationKeys.VelvoRix_ClaimSubmit_TakePhoto);
+            Attach(new byte[2200000], LocalizationKeys.VelvoRix_ClaimSubmit_TakePhoto);
             Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_MaxFileSizeError) + " 2 MB", Phone.Dialog().Message);
             Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Assert.Empty(vm.Attachments);
@@ -296,6 +296,9 @@ namespace VelvoRix.Tests
             Attach(Photo, LocalizationKeys.VelvoRix_ClaimSubmit_TakePhoto);
             Assert.Empty(Forms.Dialogs);
             Assert.Equal(Photo, vm.Attachments.Single().Data);
+            Attach(new byte[1600000], LocalizationKeys.VelvoRix_ClaimSubmit_TakePhoto);
+            Assert.Empty(Forms.Dialogs);
+            Assert.Equal(2, vm.Attachments.Count);
         }
 
         [Fact]

@@ -485,10 +485,6 @@ namespace VelvoRix.ViewModels
         {
 	        try
 	        {
-                // The size check uses the length of the JSON form of the data, not the raw byte
-                // count. For a byte array, Newtonsoft writes base64 with quotes, which is about
-                // 4/3 of the raw size.
-                string objAsJson = JsonConvert.SerializeObject(attachment.Data);
                 // When no limit is set, up to 5 attachments are allowed.
                 if (Attachments.Count >= (SubmitClaimData.AttachmentMaxFileInputsCount ?? 5))
                 {
@@ -498,7 +494,7 @@ namespace VelvoRix.ViewModels
                 {
                     App.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Error), LocalizationService.Translate(LocalizationKeys.VelvoRix_ClaimSubmit_NotAllowedFileExtensionError) + SubmitClaimData.AttachmentAllowedFileExtensions, LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
                 }
-                else if (objAsJson.Length > (SubmitClaimData.AttachmentMaxFileSize ?? 10485760))
+                else if (attachment.Data.Length > (SubmitClaimData.AttachmentMaxFileSize ?? 10485760))
                 {
                     App.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Error), string.Format(LocalizationService.Translate(LocalizationKeys.VelvoRix_ClaimSubmit_MaxFileSizeError) + " " + ((SubmitClaimData.AttachmentMaxFileSize ?? 10485760) / 1024 / 1024) + " MB"), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
                 }

@@ -380,7 +380,7 @@ namespace VelvoRix.Stubs.Server
                     ["EmployeeNumberID"] = c.Emp["Information"]["EmployeeNumberID"],
                     ["Status"] = "Pending",
                     ["LocalizedStatus"] = "Pending",
-                    ["SubmissionDate"] = DateTime.Now.ToString("yyyy-MM-dd hh:mm:ss", CultureInfo.InvariantCulture),
+                    ["SubmissionDate"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                     ["Attachments"] = new JArray()
                 };
                 records.Add(record);

@@ -374,8 +374,8 @@ namespace VelvoRix.ViewModels
                     {
                         // Within each account, claims are ordered newest submission first, and
                         // ties go to the higher claim number. SubmissionDate must match
-                        // "yyyy-MM-dd hh:mm:ss" or ParseExact throws.
-                        foreach (EmployeeClaimRecordDTO employeeClaimRecordDto in spendingAccountClaimHistory.EmployeeClaimRecords.OrderByDescending(x => DateTime.ParseExact(x.SubmissionDate, "yyyy-MM-dd hh:mm:ss", CultureInfo.InvariantCulture)).ThenByDescending(z => z.ClaimNumber))
+                        // "yyyy-MM-dd HH:mm:ss" or ParseExact throws.
+                        foreach (EmployeeClaimRecordDTO employeeClaimRecordDto in spendingAccountClaimHistory.EmployeeClaimRecords.OrderByDescending(x => DateTime.ParseExact(x.SubmissionDate, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)).ThenByDescending(z => z.ClaimNumber))
                         {
                             // Missing amounts become 0.0, and empty date strings become null.
                             // SpendingAccountType gets the account record id and is used for
@@ -398,7 +398,7 @@ namespace VelvoRix.ViewModels
                                   ClaimableCurrency = employeeClaimRecordDto.ClaimableCurrency,
                                   ReceiptAmount = employeeClaimRecordDto.ReceiptAmount ?? 0.0,
                                   ReceiptCurrency = employeeClaimRecordDto.ReceiptCurrency,
-                                  StatusDate = string.IsNullOrEmpty(employeeClaimRecordDto.StatusDate) ? (DateTime?)null : DateTime.ParseExact(employeeClaimRecordDto.StatusDate, "yyyy-MM-dd hh:mm:ss", CultureInfo.InvariantCulture),
+                                  StatusDate = string.IsNullOrEmpty(employeeClaimRecordDto.StatusDate) ? (DateTime?)null : DateTime.ParseExact(employeeClaimRecordDto.StatusDate, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                                   PaymentStatus = employeeClaimRecordDto.PaymentStatus,
                                   AdditionalInfo = employeeClaimRecordDto.AdditionalInfo,
                                   ClaimantName = employeeClaimRecordDto.ClaimantName,
@@ -406,12 +406,12 @@ namespace VelvoRix.ViewModels
                                   SpendingAccountType = employeeClaimRecordDto.EmployeeSpendingAccount_RecordID,
                                   Clinic = employeeClaimRecordDto.Clinic,
                                   EmployeeNumberID = employeeClaimRecordDto.EmployeeNumberID,
-                                  PaymentDate = string.IsNullOrEmpty(employeeClaimRecordDto.PaymentDate) ? (DateTime?)null : DateTime.ParseExact(employeeClaimRecordDto.PaymentDate, "yyyy-MM-dd hh:mm:ss", CultureInfo.InvariantCulture),
+                                  PaymentDate = string.IsNullOrEmpty(employeeClaimRecordDto.PaymentDate) ? (DateTime?)null : DateTime.ParseExact(employeeClaimRecordDto.PaymentDate, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                                   PaymentMethod = employeeClaimRecordDto.PaymentMethod,
-                                  ReceiptDate = string.IsNullOrEmpty(employeeClaimRecordDto.ReceiptDate) ? (DateTime?)null : DateTime.ParseExact(employeeClaimRecordDto.ReceiptDate, "yyyy-MM-dd hh:mm:ss", CultureInfo.InvariantCulture),
+                                  ReceiptDate = string.IsNullOrEmpty(employeeClaimRecordDto.ReceiptDate) ? (DateTime?)null : DateTime.ParseExact(employeeClaimRecordDto.ReceiptDate, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                                   ReceiptNumber = employeeClaimRecordDto.ReceiptNumber,
                                   StatusReason = employeeClaimRecordDto.StatusReason,
-                                  SubmissionDate = string.IsNullOrEmpty(employeeClaimRecordDto.SubmissionDate) ? (DateTime?)null : DateTime.ParseExact(employeeClaimRecordDto.SubmissionDate, "yyyy-MM-dd hh:mm:ss", CultureInfo.InvariantCulture),
+                                  SubmissionDate = string.IsNullOrEmpty(employeeClaimRecordDto.SubmissionDate) ? (DateTime?)null : DateTime.ParseExact(employeeClaimRecordDto.SubmissionDate, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
                                   Status = employeeClaimRecordDto.LocalizedStatus,
                                   IsClaimEditableData = employeeClaimRecordDto.Status,
                                   IsMedicalClaim = employeeClaimRecordDto.IsMedicalClaim,

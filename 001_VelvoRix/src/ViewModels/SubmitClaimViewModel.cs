@@ -1361,7 +1361,7 @@ namespace VelvoRix.ViewModels
 					RecordID = IsPageInEditMode ? SubmitClaimData.RecordID : null,
 					AdditionalInfo = SubmitClaimData.Details,
                     IncurredAmount = double.Parse(SubmitClaimData.ReceiptAmount.Replace(',', '.')),
-					ReceiptDate = SubmitClaimData.ReceiptDate?.ToString("yyyy-MM-dd hh:mm:ss"),
+					ReceiptDate = SubmitClaimData.ReceiptDate?.ToString("yyyy-MM-dd HH:mm:ss"),
 					ReceiptNumber = SubmitClaimData.ReceiptNumber,
 					ExpenseCauseReason = SubmitClaimData.IsOtherSelected ? SubmitClaimData.PleaseSpecifyValue : string.Empty,
 					TimeZoneOffset = -System.Convert.ToInt32(TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes),

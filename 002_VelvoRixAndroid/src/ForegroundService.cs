@@ -91,13 +91,13 @@ namespace VelvoRix.Android
                 var cont = timestamper.GetFormattedTimestamp();
                 Log.Debug(TAG, cont);
 
-                Intent intent = new Intent("ServicesDemo3.Notification.Action");
-                intent.PutExtra("broadcast_message", cont);
+                Intent intent = new Intent(Constants.NOTIFICATION_BROADCAST_ACTION);
+                intent.PutExtra(Constants.BROADCAST_MESSAGE_KEY, cont);
                 LocalBroadcastManager.GetInstance(this).SendBroadcast(intent);
 
                 // Reposting here keeps the loop going; an exception thrown earlier skips this, and
                 // the polling stops.
-                handler.PostDelayed(runnable, 120000);
+                handler.PostDelayed(runnable, Constants.DELAY_BETWEEN_LOG_MESSAGES);
             }
         }
         
@@ -106,7 +106,7 @@ namespace VelvoRix.Android
         {
             switch (intent?.Action)
             {
-                case "ServicesDemo3.action.START_SERVICE":
+                case Constants.ACTION_START_SERVICE:
                     // Guards against a second start posting another copy of the loop.
                     if (isStarted)
                     {
@@ -117,11 +117,11 @@ namespace VelvoRix.Android
                         Log.Info(TAG, $"OnStartCommand: The service is starting.");
                         RegisterForegroundService();
 
-                        handler.PostDelayed(runnable, 120000);
+                        handler.PostDelayed(runnable, Constants.DELAY_BETWEEN_LOG_MESSAGES);
                         isStarted = true;
                     }
                     break;
-                case "ServicesDemo3.action.STOP_SERVICE":
+                case Constants.ACTION_STOP_SERVICE:
                     Log.Info(TAG, $"OnStartCommand: The service is stopping.");
                     // Clearing the timestamper makes any pending MainAction stop rescheduling.
                     timestamper = null;
@@ -129,7 +129,7 @@ namespace VelvoRix.Android
                     StopSelf();
                     isStarted = false;
                     break;
-                case "ServicesDemo3.action.RESTART_TIMER":
+                case Constants.ACTION_RESTART_TIMER:
                     Log.Info(TAG, $"OnStartCommand: Restarting the timer.");
                     // Throws if the timestamper was already cleared by a stop.
                     timestamper.Restart();
@@ -159,7 +159,7 @@ namespace VelvoRix.Android
             handler.RemoveCallbacks(runnable);
 
             //following line removes the notification from the notification bar when the foreground service is closed
-            ((NotificationManager)GetSystemService(NotificationService)).Cancel(10000);
+            ((NotificationManager)GetSystemService(NotificationService)).Cancel(Constants.SERVICE_RUNNING_NOTIFICATION_ID);
 
             // Stop the handler from invoking the runnable.
             timestamper = null;
@@ -189,7 +189,7 @@ namespace VelvoRix.Android
                 .Build();
 
             // Enlist this instance of the service as a foreground service
-            StartForeground(10000, notification);
+            StartForeground(Constants.SERVICE_RUNNING_NOTIFICATION_ID, notification);
             // The foreground state and its notification stay in place until the service is
             // stopped.
         }
@@ -197,11 +197,11 @@ namespace VelvoRix.Android
         PendingIntent BuildIntentToShowMainActivity()
         {
             var notificationIntent = new Intent(this, typeof(MainActivity));
-            notificationIntent.SetAction("ServicesDemo3.action.MAIN_ACTIVITY");
+            notificationIntent.SetAction(Constants.ACTION_MAIN_ACTIVITY);
             // ClearTask only applies together with NewTask, so with this pair the task is not
             // cleared.
             notificationIntent.SetFlags(ActivityFlags.SingleTop | ActivityFlags.ClearTask);
-            notificationIntent.PutExtra("has_service_been_started", true);
+            notificationIntent.PutExtra(Constants.SERVICE_STARTED_KEY, true);
 
             var pendingIntent = PendingIntent.GetActivity(this, 0, notificationIntent, PendingIntentFlags.UpdateCurrent);
             return pendingIntent;
@@ -211,7 +211,7 @@ namespace VelvoRix.Android
         {
             var restartTimerIntent = new Intent(this, GetType());
 
-            restartTimerIntent.SetAction("ServicesDemo3.action.RESTART_TIMER");
+            restartTimerIntent.SetAction(Constants.ACTION_RESTART_TIMER);
             // Request code 0 is shared with the stop action, but the different actions keep the
             // two pending intents distinct.
             var restartTimerPendingIntent = PendingIntent.GetService(this, 0, restartTimerIntent, 0);
@@ -224,7 +224,7 @@ namespace VelvoRix.Android
         Notification.Action BuildStopServiceAction()
         {
             var stopServiceIntent = new Intent(this, GetType());
-            stopServiceIntent.SetAction("ServicesDemo3.action.STOP_SERVICE");
+            stopServiceIntent.SetAction(Constants.ACTION_STOP_SERVICE);
             var stopServicePendingIntent = PendingIntent.GetService(this, 0, stopServiceIntent, 0);
 
             var builder = new Notification.Action.Builder(global::Android.Resource.Drawable.IcMediaPause, StopServiceText, stopServicePendingIntent);

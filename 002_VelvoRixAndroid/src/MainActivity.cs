@@ -84,7 +84,7 @@ namespace VelvoRix.Android
             // A restored flag from saved state overrides whatever the intent set above; a fresh
             // launch has a null bundle and keeps the intent's value.
             if (bundle != null)
-                _isForegroundServiceStarted = bundle.GetBoolean("has_service_been_started", false);
+                _isForegroundServiceStarted = bundle.GetBoolean(Helpers.Constants.SERVICE_STARTED_KEY, false);
             InitializeService();
         }
 
@@ -107,14 +107,14 @@ namespace VelvoRix.Android
 
         protected override void OnNewIntent(Intent intent)
         {
-            if (intent?.Extras?.ContainsKey("has_service_been_started") == true)
+            if (intent?.Extras?.ContainsKey(Helpers.Constants.SERVICE_STARTED_KEY) == true)
                 _isForegroundServiceStarted = true;
         }
 
         protected override void OnSaveInstanceState(Bundle outState)
         {
             // Saved so that a recreated activity restores the flag in OnCreate.
-            outState.PutBoolean("has_service_been_started", _isForegroundServiceStarted);
+            outState.PutBoolean(Helpers.Constants.SERVICE_STARTED_KEY, _isForegroundServiceStarted);
             base.OnSaveInstanceState(outState);
         }
 

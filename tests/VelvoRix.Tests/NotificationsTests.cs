@@ -145,7 +145,7 @@ namespace VelvoRix.Tests
         {
             Phone.Start();
             var service = Assert.IsType<ForegroundService>(Context.RunningServices[typeof(ForegroundService)]);
-            Assert.True(((global::Android.App.NotificationManager)service.GetSystemService(Context.NotificationService)).Active.ContainsKey(10000));
+            Assert.True(((global::Android.App.NotificationManager)service.GetSystemService(Context.NotificationService)).Active.ContainsKey(Constants.SERVICE_RUNNING_NOTIFICATION_ID));
             var broadcasts = LocalBroadcastManager.GetInstance(null).Sent;
             Phone.Do(() =>
             {

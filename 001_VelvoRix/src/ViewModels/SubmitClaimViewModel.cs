@@ -688,7 +688,7 @@ namespace VelvoRix.ViewModels
                         Name = BreakdownName,
                         DummyName = BreakdownName,
                         Amount = !string.IsNullOrWhiteSpace(BreakdownAmount) ? Convert.ToDouble(BreakdownAmount) : 0,
-                        DummyAmount = !string.IsNullOrWhiteSpace(BreakdownAmount) ? Convert.ToString(BreakdownAmount) : "0",
+                        DummyAmount = !string.IsNullOrWhiteSpace(BreakdownAmount) ? BreakdownAmount : "0",
                         AppTheme = AppTheme,
                         LocalizationService = LocalizationService,
                         ShowDeleteButton = SubmitClaimConfig.ShowBreakdownSection,

@@ -45,15 +45,15 @@ namespace VelvoRix.ViewModels
             var _AppMaintenanceBannerDTO = new AppMaintenanceBannerDTO();
             List<CustomResourceStringTypeDTO> _CustomResourceStringTypeDTOList = new List<CustomResourceStringTypeDTO>();
 
-            _CustomResourceStringTypeDTOList = await _LocalizationService.GetCustomResourcesStringTypes();
+            _CustomResourceStringTypeDTOList = await _LocalizationService.GetCustomResourcesStringTypes() ?? new List<CustomResourceStringTypeDTO>();
 
-            // When the custom list is null, the header, body and button texts are all left unset,
-            // so the alert gets no custom or translated text.
+            // When the custom list is null it is treated as empty, so the header, body and button
+            // texts fall back to their built-in translations.
             if (_CustomResourceStringTypeDTOList != null)
             {
-                _AppMaintenanceBannerDTO.VelvoRix_MaintenanceBanner_Header = string.IsNullOrWhiteSpace(_CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_MaintenanceBanner_Header)?.ResourceStringValue) ? Convert.ToString(_LocalizationService.Translate(LocalizationKeys.VelvoRix_MaintenanceBanner_Header)) : Convert.ToString(_CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_MaintenanceBanner_Header).ResourceStringValue);
-                _AppMaintenanceBannerDTO.VelvoRix_MaintenanceBanner_Body = string.IsNullOrWhiteSpace(_CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_MaintenanceBanner_Body)?.ResourceStringValue) ? Convert.ToString(_LocalizationService.Translate(LocalizationKeys.VelvoRix_MaintenanceBanner_Body)) : Convert.ToString(_CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_MaintenanceBanner_Body).ResourceStringValue);
-                _AppMaintenanceBannerDTO.VelvoRix_Common_Ok = string.IsNullOrWhiteSpace(_CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_Common_Ok)?.ResourceStringValue) ? _LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok) : Convert.ToString(_CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_Common_Ok).ResourceStringValue);
+                _AppMaintenanceBannerDTO.VelvoRix_MaintenanceBanner_Header = string.IsNullOrWhiteSpace(_CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_MaintenanceBanner_Header)?.ResourceStringValue) ? _LocalizationService.Translate(LocalizationKeys.VelvoRix_MaintenanceBanner_Header) : _CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_MaintenanceBanner_Header).ResourceStringValue;
+                _AppMaintenanceBannerDTO.VelvoRix_MaintenanceBanner_Body = string.IsNullOrWhiteSpace(_CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_MaintenanceBanner_Body)?.ResourceStringValue) ? _LocalizationService.Translate(LocalizationKeys.VelvoRix_MaintenanceBanner_Body) : _CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_MaintenanceBanner_Body).ResourceStringValue;
+                _AppMaintenanceBannerDTO.VelvoRix_Common_Ok = string.IsNullOrWhiteSpace(_CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_Common_Ok)?.ResourceStringValue) ? _LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok) : _CustomResourceStringTypeDTOList.FirstOrDefault(x => x.ResourceStringKey == LocalizationKeys.VelvoRix_Common_Ok).ResourceStringValue;
             }
 
             return _AppMaintenanceBannerDTO;

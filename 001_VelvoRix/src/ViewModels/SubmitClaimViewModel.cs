@@ -485,10 +485,6 @@ namespace VelvoRix.ViewModels
         {
 	        try
 	        {
-                // The size check uses the length of the JSON form of the data, not the raw byte
-                // count. For a byte array, Newtonsoft writes base64 with quotes, which is about
-                // 4/3 of the raw size.
-                string objAsJson = JsonConvert.SerializeObject(attachment.Data);
                 // When no limit is set, up to 5 attachments are allowed.
                 if (Attachments.Count >= (SubmitClaimData.AttachmentMaxFileInputsCount ?? 5))
                 {
@@ -498,7 +494,7 @@ namespace VelvoRix.ViewModels
                 {
                     App.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Error), LocalizationService.Translate(LocalizationKeys.VelvoRix_ClaimSubmit_NotAllowedFileExtensionError) + SubmitClaimData.AttachmentAllowedFileExtensions, LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
                 }
-                else if (objAsJson.Length > (SubmitClaimData.AttachmentMaxFileSize ?? 10485760))
+                else if (attachment.Data.Length > (SubmitClaimData.AttachmentMaxFileSize ?? 10485760))
                 {
                     App.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Error), string.Format(LocalizationService.Translate(LocalizationKeys.VelvoRix_ClaimSubmit_MaxFileSizeError) + " " + ((SubmitClaimData.AttachmentMaxFileSize ?? 10485760) / 1024 / 1024) + " MB"), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
                 }
@@ -692,7 +688,7 @@ namespace VelvoRix.ViewModels
                         Name = BreakdownName,
                         DummyName = BreakdownName,
                         Amount = !string.IsNullOrWhiteSpace(BreakdownAmount) ? Convert.ToDouble(BreakdownAmount) : 0,
-                        DummyAmount = !string.IsNullOrWhiteSpace(BreakdownAmount) ? Convert.ToString(BreakdownAmount) : "0",
+                        DummyAmount = !string.IsNullOrWhiteSpace(BreakdownAmount) ? BreakdownAmount : "0",
                         AppTheme = AppTheme,
                         LocalizationService = LocalizationService,
                         ShowDeleteButton = SubmitClaimConfig.ShowBreakdownSection,
@@ -1365,7 +1361,7 @@ namespace VelvoRix.ViewModels
 					RecordID = IsPageInEditMode ? SubmitClaimData.RecordID : null,
 					AdditionalInfo = SubmitClaimData.Details,
                     IncurredAmount = double.Parse(SubmitClaimData.ReceiptAmount.Replace(',', '.')),
-					ReceiptDate = SubmitClaimData.ReceiptDate?.ToString("yyyy-MM-dd hh:mm:ss"),
+					ReceiptDate = SubmitClaimData.ReceiptDate?.ToString("yyyy-MM-dd HH:mm:ss"),
 					ReceiptNumber = SubmitClaimData.ReceiptNumber,
 					ExpenseCauseReason = SubmitClaimData.IsOtherSelected ? SubmitClaimData.PleaseSpecifyValue : string.Empty,
 					TimeZoneOffset = -System.Convert.ToInt32(TimeZoneInfo.Local.BaseUtcOffset.TotalMinutes),

@@ -57,16 +57,7 @@ namespace VelvoRix.Android
         public ProvisioningLoginInformationDTO Login(ProvisioningLoginDTO loginDto)
         {
             if (loginDto == null) { loginDto = defaultLoginDto; }
-            var sessionCredentials = new SessionCredentialsMobile();
-            sessionCredentials.Password = loginDto.Password;
-            sessionCredentials.UserName = loginDto.UserName;
-            sessionCredentials.Env = loginDto.Env;
-            sessionCredentials.PreferredCulture = loginDto.PreferredCulture;
-            sessionCredentials.ScreenX = loginDto.ScreenX;
-            sessionCredentials.ScreenY = loginDto.ScreenY;
-            sessionCredentials.SecurityAnswers = new KeyValuePairOfInt32String[] { };
-            sessionCredentials.Tenant_RecordID = loginDto.Tenant_RecordID;
-            sessionCredentials.UserName = loginDto.UserName;
+            var sessionCredentials = SessionCredentials(loginDto);
 
             var serviceCredentials = new ServiceCredentials()
             {
@@ -99,16 +90,7 @@ namespace VelvoRix.Android
         public ProvisioningClientUIConfigurationTypeDTO GetClientUIConfiguration(ProvisioningLoginDTO loginDto)
         {
             if (loginDto == null) { loginDto = defaultLoginDto; }
-            var sessionCredentials = new SessionCredentialsMobile();
-            sessionCredentials.Password = loginDto.Password;
-            sessionCredentials.UserName = loginDto.UserName;
-            sessionCredentials.Env = loginDto.Env;
-            sessionCredentials.PreferredCulture = loginDto.PreferredCulture;
-            sessionCredentials.ScreenX = loginDto.ScreenX;
-            sessionCredentials.ScreenY = loginDto.ScreenY;
-            sessionCredentials.SecurityAnswers = new KeyValuePairOfInt32String[] { };
-            sessionCredentials.Tenant_RecordID = loginDto.Tenant_RecordID;
-            sessionCredentials.UserName = loginDto.UserName;
+            var sessionCredentials = SessionCredentials(loginDto);
 
             var serviceCredentials = new ServiceCredentials()
             {
@@ -150,17 +132,7 @@ namespace VelvoRix.Android
             // ServiceCredentials, otherwise building the service credentials below throws a
             // NullReferenceException.
             if (loginDto == null) { loginDto = defaultLoginDto; }
-            var sessionCredentials = new SessionCredentialsMobile()
-            {
-                Password = loginDto.Password,
-                UserName = loginDto.UserName,
-                Env = loginDto.Env,
-                PreferredCulture = loginDto.PreferredCulture,
-                ScreenX = loginDto.ScreenX,
-                ScreenY = loginDto.ScreenY,
-                SecurityAnswers = new KeyValuePairOfInt32String[] { },
-                Tenant_RecordID = loginDto.Tenant_RecordID
-            };
+            var sessionCredentials = SessionCredentials(loginDto);
 
             var serviceCredentials = new ServiceCredentials()
             {
@@ -190,17 +162,7 @@ namespace VelvoRix.Android
             // a non-null loginDto needs ServiceCredentials set.
             if (loginDto == null) { loginDto = defaultLoginDto; }
 
-            var sessionCredentials = new SessionCredentialsMobile()
-            {
-                Password = loginDto.Password,
-                UserName = loginDto.UserName,
-                Env = loginDto.Env,
-                PreferredCulture = loginDto.PreferredCulture,
-                ScreenX = loginDto.ScreenX,
-                ScreenY = loginDto.ScreenY,
-                SecurityAnswers = new KeyValuePairOfInt32String[] { },
-                Tenant_RecordID = loginDto.Tenant_RecordID
-            };
+            var sessionCredentials = SessionCredentials(loginDto);
 
             var serviceCredentials = new ServiceCredentials()
             {
@@ -220,6 +182,24 @@ namespace VelvoRix.Android
                     LanguageName = x.LanguageName
                 };
             }).ToList();
+        }
+
+        /// <summary>
+        /// The session part of every provisioning login, taken from the caller's login data.
+        /// </summary>
+        private static SessionCredentialsMobile SessionCredentials(ProvisioningLoginDTO loginDto)
+        {
+            return new SessionCredentialsMobile()
+            {
+                Password = loginDto.Password,
+                UserName = loginDto.UserName,
+                Env = loginDto.Env,
+                PreferredCulture = loginDto.PreferredCulture,
+                ScreenX = loginDto.ScreenX,
+                ScreenY = loginDto.ScreenY,
+                SecurityAnswers = new KeyValuePairOfInt32String[] { },
+                Tenant_RecordID = loginDto.Tenant_RecordID
+            };
         }
     }
 }

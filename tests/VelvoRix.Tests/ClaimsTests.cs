@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading;
+using System.Globalization;
 using Newtonsoft.Json.Linq;
 using VelvoRix.DTO;
 using VelvoRix.Helpers;
@@ -63,9 +65,9 @@ namespace VelvoRix.Tests
             return vm;
         }
 
-        private static SubmitClaimViewModel NewClaim()
+        private static SubmitClaimViewModel NewClaim(Action<JObject> change = null)
         {
-            OpenClaims();
+            OpenClaims(change);
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_PageName_ClaimSubmit));
             return ClaimForm();
         }
@@ -108,6 +110,9 @@ namespace VelvoRix.Tests
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownNewItem));
             var entries = Phone.Elements(Phone.Page).OfType<Entry>().ToList();
             Phone.Type(entries[3], "X-ray");
+            // A mistyped amount leaves the save off instead of failing.
+            Phone.Type(entries[4], "45..5");
+            Assert.False(vm.SaveBreakdownCommand.CanExecute(null));
             Phone.Type(entries[4], "45.50");
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownSave));
             Assert.Equal("45.5", AmountEntry.Text);
@@ -208,13 +213,73 @@ namespace VelvoRix.Tests
         }
 
         [Fact]
+        public void AClaimSplitAcrossTwoAccountsIsEditableByTheStatusOfTheLineTapped()
+        {
+            var vm = OpenClaims(data =>
+            {
+                var wellness = data.SelectToken("Employees[0].FSAStatementAndClaimHistory[0].EmployeeSpendingAccountClaimHistories[1].EmployeeClaimRecords");
+                // 1002 shares its record with 1003 and 1004 with 1001; each line keeps its own status.
+                foreach (var (line, record, status) in new[] { (0, "e10001-cl2", "Pending"), (1, "e10001-cl1", "Request for Info") })
+                {
+                    wellness[line]["RecordID"] = record;
+                    wellness[line]["Status"] = wellness[line]["LocalizedStatus"] = status;
+                }
+            });
+            Assert.Equal(new[] { 1003, 1001, 1004, 1002 }, Rows(vm).Select(c => c.ClaimNumber));
+            foreach (var row in Rows(vm))
+            {
+                TapRow(row);
+                Assert.Equal(row.ClaimNumber, vm.SelectedClaim.ClaimNumber);
+                Assert.Equal(row.Status != "Approved", vm.IsClaimEditable);
+            }
+        }
+
+        [Fact]
+        public void AClaimListTheAppCannotReadShowsTheLoadError()
+        {
+            Open<ClaimsSummaryViewModel>(PageType.Claims, data =>
+                data.SelectToken("Employees[0].FSAStatementAndClaimHistory[0].EmployeeSpendingAccountClaimHistories[1]")["EmployeeClaimRecords"] = null);
+            Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ClaimDetails_UnableToLoadError), Phone.Dialog().Message);
+        }
+
+        [Fact]
+        public void ASubmitTheServerMissesIsReportedAndADecimalCommaAmountIsSentAsTyped()
+        {
+            Open<SubmitClaimViewModel>(PageType.ClaimSubmit);
+            ClaimForm();
+            Pick("Wellness Spending Account");
+            Phone.Type(ReceiptNumberEntry, "R-3002");
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Phone.Type(AmountEntry, "12,5");
+                Phone.Server.Stop();
+                Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+                Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_Common_ConnectionError), Phone.Dialog().Message);
+                Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
+                Phone.RestartServer();
+                Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
+                Assert.Equal(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_SubmitSuccess), Phone.Dialog().Message);
+                Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Phone.Shows<ClaimsSummaryViewModel>();
+            Assert.Equal(12.5, Stored().Single(c => c.ReceiptNumber == "R-3002").ReceiptAmount);
+        }
+
+        [Fact]
         public void AServerBreakdownRowIsGivenAnAmountAndTheSubmittedClaimStoresIt()
         {
-            var vm = NewClaim();
+            var vm = NewClaim(data => data.SelectToken("$..ClaimItems['e10001-dental'].EmployeeClaimItemBreakdowns[1]")["AmountString"] = "");
             var rows = ((ITemplatedItemsView<Cell>)Phone.Elements(Phone.Page).OfType<ListView>().Single(l => l.ItemsSource == vm.Breakdowns)).TemplatedItems;
             Entry Amount(int row) => Phone.Elements(((ViewCell)rows[row]).View).OfType<Entry>().Single();
             void TapRow(int row, string key) => Phone.Do(((IButtonController)Phone.Elements(((ViewCell)rows[row]).View).OfType<Button>()
                 .Single(b => b.IsVisible && b.Text == Phone.T(key))).SendClicked);
+            Assert.Equal(new[] { "Consultation", "0.00" }, Phone.Texts((ViewCell)rows[0]));
             TapRow(0, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownEdit);
             Phone.Type(Amount(0), "30");
             TapRow(0, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownSave);
@@ -223,12 +288,20 @@ namespace VelvoRix.Tests
             TapRow(1, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownCancel);
             Assert.Equal("30", AmountEntry.Text);
             Assert.False(Amount(0).IsVisible || Amount(1).IsVisible);
+            // A row whose amount text the server left empty takes the popup's edit too.
+            TapRow(1, LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownEdit);
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownNewItem));
+            var entries = Phone.Elements(Phone.Page).OfType<Entry>().ToList();
+            Phone.Type(entries[3], "Treatment");
+            Phone.Type(entries[4], "15");
+            Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_BreakdownSave));
+            Assert.Equal("45", AmountEntry.Text);
 
             Phone.Type(ReceiptNumberEntry, "R-2002");
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_ClaimSubmit_Submit));
             Phone.Answer(Phone.T(LocalizationKeys.VelvoRix_Common_Ok));
             Phone.Shows<ClaimsSummaryViewModel>();
-            Assert.Equal(new[] { ("Consultation", 30.0), ("Treatment", 0.0) },
+            Assert.Equal(new[] { ("Consultation", 30.0), ("Treatment", 15.0) },
                 Stored().Single(c => c.ClaimNumber == 1005).EmployeeClaimItemBreakdowns.Select(b => (b.Name, b.Amount)));
         }
 
@@ -264,7 +337,10 @@ namespace VelvoRix.Tests
             Open<SubmitClaimViewModel>(PageType.ClaimSubmit);
             var vm = ClaimForm();
             var count = Stored().Count;
+            var breakdowns = (ITemplatedItemsView<Cell>)Phone.Elements(Phone.Page).OfType<ListView>().First();
+            Assert.Equal(2, breakdowns.TemplatedItems.Count);
             Pick("Wellness Spending Account");
+            Assert.Empty(breakdowns.TemplatedItems);
             var form = vm.SubmitClaimData;
             Assert.Equal(("Wellness Spending Account", "Fitness", "John Smith", "$ 440.00", "Membership"),
                 (form.SelectedSpendingAccount, form.SelectedClaimNature, form.SelectedClaimReceiver, form.CurrentBalanceString, form.SelectedExpenseCause));

@@ -144,9 +144,9 @@ namespace VelvoRix.ViewModels
                             // status from the service, not the localized text in Status. That
                             // keeps the check independent of the UI language. Both sides are
                             // lowered, so casing differences still match.
-                            if (ClaimsSummaries.Where(x => x.EmployeeSpendingAccount_RecordID == employeeSpendingAccountRecordId).FirstOrDefault().IsClaimEditableData.ToLower() == Constants.ClaimStatus.Pending.ToLower())
+                            if (SelectedClaim.IsClaimEditableData.ToLower() == Constants.ClaimStatus.Pending.ToLower())
                             {
-                                IsClaimEditable = ClaimsSummaries.Where(x => x.EmployeeSpendingAccount_RecordID == employeeSpendingAccountRecordId).FirstOrDefault().IsClaimEditableData.ToLower().Equals(Constants.ClaimStatus.Pending.ToLower());
+                                IsClaimEditable = SelectedClaim.IsClaimEditableData.ToLower().Equals(Constants.ClaimStatus.Pending.ToLower());
                             }
                             else
                             {
@@ -154,7 +154,7 @@ namespace VelvoRix.ViewModels
                                 {
                                     ClientUIConfigDTO config = App.ClientUiConfig;
                                     if (config.AllowEditRequestForInfoClaims)
-                                        IsClaimEditable = ClaimsSummaries.Where(x => x.RecordID == recordId).FirstOrDefault().IsClaimEditableData.ToLower().Equals(Constants.ClaimStatus.RequestforInfo.ToLower());
+                                        IsClaimEditable = SelectedClaim.IsClaimEditableData.ToLower().Equals(Constants.ClaimStatus.RequestforInfo.ToLower());
                                 }
                             }
                         }
@@ -437,7 +437,7 @@ namespace VelvoRix.ViewModels
             }
             catch (Exception)
             {
-
+                throw;
             }
         }
 

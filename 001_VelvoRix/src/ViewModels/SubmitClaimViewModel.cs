@@ -649,7 +649,7 @@ namespace VelvoRix.ViewModels
 
         public bool CanSaveBreakdown()
         {
-            return !string.IsNullOrEmpty(BreakdownName) && !string.IsNullOrWhiteSpace(BreakdownAmount) && Convert.ToDouble(BreakdownAmount) > 0;
+            return !string.IsNullOrEmpty(BreakdownName) && !string.IsNullOrWhiteSpace(BreakdownAmount) && double.TryParse(BreakdownAmount, out var amount) && amount > 0;
         }
 
         public void SaveBreakdown()
@@ -667,7 +667,7 @@ namespace VelvoRix.ViewModels
                             if (!double.TryParse(item.AmountString, out value))
 							{
                                 item.Name = BreakdownName;
-                                var claimCurrency = Convert.ToString(item.AmountString.Substring(0, (item.AmountString.IndexOf(' '))));
+                                var claimCurrency = item.AmountString.Split(' ')[0];
                                 item.Amount = !string.IsNullOrWhiteSpace(BreakdownAmount) ? Convert.ToDouble(BreakdownAmount) : 0;
                                 item.AmountString = $"{item.Amount:N}";
                             }
@@ -757,6 +757,7 @@ namespace VelvoRix.ViewModels
                     // up the Breakdowns property change.
                     Breakdowns = new ObservableCollectionFast<BreakdownItem>();
                     BreakdownsHeightRequest = 0;
+                    OnPropertyChanged(nameof(Breakdowns));
                     OnPropertyChanged(nameof(BreakdownsHeightRequest));
                 }
             }
@@ -1218,7 +1219,7 @@ namespace VelvoRix.ViewModels
 			{
                 foreach (var item in claimInfoDto.EmployeeClaimItemBreakdowns)
 				{
-                    string currency = string.Empty;
+                    string currency = item.AmountString;
                     double value = 0;
                     if(!double.TryParse(item.AmountString, out value))
 					{
@@ -1360,7 +1361,7 @@ namespace VelvoRix.ViewModels
 		        {
 					RecordID = IsPageInEditMode ? SubmitClaimData.RecordID : null,
 					AdditionalInfo = SubmitClaimData.Details,
-                    IncurredAmount = double.Parse(SubmitClaimData.ReceiptAmount.Replace(',', '.')),
+                    IncurredAmount = double.Parse(SubmitClaimData.ReceiptAmount.Replace(',', '.'), CultureInfo.InvariantCulture),
 					ReceiptDate = SubmitClaimData.ReceiptDate?.ToString("yyyy-MM-dd HH:mm:ss"),
 					ReceiptNumber = SubmitClaimData.ReceiptNumber,
 					ExpenseCauseReason = SubmitClaimData.IsOtherSelected ? SubmitClaimData.PleaseSpecifyValue : string.Empty,
@@ -1511,13 +1512,13 @@ namespace VelvoRix.ViewModels
 					byte[] encryptedValue = App.CryptoServiceManager.Decrypt(base64EncodedBytes);
 					AnalyticsHelper.LogEvent("Claims", Encoding.UTF8.GetString(encryptedValue, 0, encryptedValue.Length), "ClaimsFail");
                     // On failure all error messages are joined with ", ". An empty list would make
-                    // Aggregate throw, and that exception is then swallowed.
+                    // Aggregate throw, and the catch then shows the connection error.
                     await App.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(string.Empty, response.Result.ErrorMessages.Aggregate((current, next) => current + ", " + next), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
                 }
 	        }
 	        catch(Exception e)
 	        {
-                
+                await App.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Error), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_ConnectionError), LocalizationService.Translate(LocalizationKeys.VelvoRix_Common_Ok));
 	        }
 	        finally
 	        {

@@ -95,6 +95,15 @@ namespace VelvoRix.Tests
         }
 
         [Fact]
+        public void AResetTheServerMissesShowsTheErrorAndKeepsTheQuestions()
+        {
+            OpenQuestions("jsmith");
+            Phone.Server.Stop();
+            Assert.NotEmpty(ResetMessage(JsmithAnswers, "Sunshine#2025"));
+            Assert.IsType<RPSecurityQuestionsViewModel>(Phone.Page.BindingContext);
+        }
+
+        [Fact]
         public void PasswordsThatDoNotMatchAreRefusedBeforeAnythingIsSent()
         {
             OpenQuestions("jsmith");

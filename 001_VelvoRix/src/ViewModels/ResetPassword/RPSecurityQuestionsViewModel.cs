@@ -388,9 +388,6 @@ namespace VelvoRix.ViewModels.ResetPassword
                 await Application.Current.MainPage.Navigation.NavigationStack.Last().DisplayAlert(
                                 "", ex.Message,
                                 LocalizationService.Translate(Helpers.LocalizationKeys.VelvoRix_Common_Ok));
-
-                // Rethrown after the alert, so the error still reaches the command's caller.
-                throw;
             }
             finally
             {

@@ -12,10 +12,9 @@ namespace Core.Droid
     public class ExtendedWebViewRenderer: WebViewRenderer
     {
         /// <summary>
-        /// Static, so it holds only the most recently attached element; every renderer's client
-        /// writes the height of whichever view came last.
+        /// The element this renderer draws; its client writes the loaded page's height here.
         /// </summary>
-        static CustomWebViewForHeight _xwebView;
+        CustomWebViewForHeight _xwebView;
         WebView _webView;
 
         protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.WebView> e)
@@ -27,15 +26,22 @@ namespace Core.Droid
 
             if (e.OldElement == null)
             {
-                _webView.SetWebViewClient(new ExtendedWebViewClient());
+                _webView.SetWebViewClient(new ExtendedWebViewClient(this));
             }
         }
 
         class ExtendedWebViewClient : WebViewClient
         {
+            readonly ExtendedWebViewRenderer _renderer;
+
+            public ExtendedWebViewClient(ExtendedWebViewRenderer renderer)
+            {
+                _renderer = renderer;
+            }
+
             public override async void OnPageFinished(WebView view, string url)
             {
-                if (_xwebView != null)
+                if (_renderer._xwebView != null)
                 {
                     // Polls up to 10 times at 100 ms, about one second in total, while the page
                     // still reports zero content height; after that the value is used as is, even
@@ -44,7 +50,7 @@ namespace Core.Droid
                     {
                         await Task.Delay(100);
                     }
-                    _xwebView.HeightRequest = view.ContentHeight;
+                    _renderer._xwebView.HeightRequest = view.ContentHeight;
                 }
 
                 base.OnPageFinished(view, url);

@@ -308,7 +308,8 @@ namespace VelvoRix.Tests
         [Fact]
         public void EditingAPendingClaimUpdatesTheStoredClaim()
         {
-            var summary = OpenClaims();
+            // An afternoon receipt time is read and sent back in 24-hour form.
+            var summary = OpenClaims(data => data.SelectToken("$..EmployeeClaimRecords[?(@.RecordID == 'e10001-cl2')]")["ReceiptDate"] = "2024-05-02 16:30:00");
             var count = Stored().Count;
             TapRow(Rows(summary).Single(c => c.ClaimNumber == 1003));
             Phone.Tap(Phone.T(LocalizationKeys.VelvoRix_AboutMe_Preferences_Edit));
@@ -329,6 +330,7 @@ namespace VelvoRix.Tests
             Assert.Equal(count, stored.Count);
             var claim = stored.Single(c => c.RecordID == "e10001-cl2");
             Assert.Equal((1003, 95.25, "Emma Smith", "Vision care", "Bay Street Vision Centre"), (claim.ClaimNumber, claim.ReceiptAmount.Value, claim.ClaimantName, claim.ClaimItem, claim.Clinic));
+            Assert.Equal("2024-05-02 16:30:00", claim.ReceiptDate);
         }
 
         [Fact]
